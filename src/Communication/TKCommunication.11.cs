@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Delta.Strings;
 using System.Windows.Forms;
 using Infralution.Localization;
 using System.Threading;

@@ -3,9 +3,7 @@ using System.IO;
 using System.Windows;
 using Infralution.Localization;
 using System.Net.Sockets;
-using GarsaTia.WebSet;
 using Obledex.Communication.Protocol;
-using Obledex.Communication.Protocol.Packet;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using GarsaTia.TK;
 using System.Threading;
-using Delta.General;
 using System.Windows.Forms;
 using Obledex.Communication.Protocol;
 

@@ -5,7 +5,6 @@ using Obledex.Communication.Protocol;
 using System.Threading;
 using System.Windows.Forms;
 using GarsaTia.TK;
-using Delta.ExtensionMethods;
 using System.IO.Ports;
 
 namespace GarsaTia.Communication

@@ -1,6 +1,5 @@
 using Obledex.Communication;
 using Obledex.Communication.Protocol;
-using Obledex.Communication.Ports;
 
 using System;
 using System.Linq;
@@ -591,7 +590,7 @@ namespace GarsaTia.Communication
                         }
                         MemoryStream M9_2 = new MemoryStream(getData);
                         BinaryReader B9_2 = new BinaryReader(M9_2);
-                        Int64 convNum = x.ReverseBytes(B9_2.ReadUInt16());
+                        convNum = x.ReverseBytes(B9_2.ReadUInt16());
                         B9_2.Close();
                         if (convNum == TK_DVP02TKL)
                         {
@@ -641,7 +640,7 @@ namespace GarsaTia.Communication
                         }
                         MemoryStream MB_2 = new MemoryStream(getData);
                         BinaryReader BB_2 = new BinaryReader(MB_2);
-                        Int64 convNum = x.ReverseBytes(BB_2.ReadUInt16());
+                        convNum = x.ReverseBytes(BB_2.ReadUInt16());
                         BB_2.Close();
                         if (convNum == TK_DVP02TKL)
                         {

@@ -8,7 +8,6 @@ using Resource.Resx;
 using System.IO;
 using Delta.IO;
 using GarsaTia.TK.Utility;
-using GarsaTia.TK.UI;
 
 namespace GarsaTia.TK
 {
@@ -24,10 +23,10 @@ namespace GarsaTia.TK
                     GarsaTiaL = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUL_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
 
                 Ini file = new Ini(FileName);
-                if(File.Exists(FileName))
+                if(System.IO.File.Exists(FileName))
                 {
                     Ini GarsaTia = new Ini(FileName);
                 }
@@ -44,7 +43,7 @@ namespace GarsaTia.TK
                     GarsaTia = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUN_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
 
                 TU_DefaultToStruct(ref cTUstruct[MoudleNum],FileName);
                 cTUstruct[MoudleNum].ModuleType = Convert.ToInt16(TUID);
@@ -59,7 +58,7 @@ namespace GarsaTia.TK
                     GarsaTiaR = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUR_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
 
                 TU_DefaultToStruct(ref cTUstruct[MoudleNum], FileName);
                 cTUstruct[MoudleNum].ModuleType = Convert.ToInt16(TUID);
@@ -263,7 +262,7 @@ namespace GarsaTia.TK
                         case GarsaTia_MainFrm.AIO_DVP02TUL:
                             isDVP02TUL = true;
                             GarsaTiaIniFilePath = GetTkExePath();
-                            FileName = GarsaTiaIniFilePath + "\\DVP02TUL_ValueRange.ini";
+                            FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUL = new TKParaSetFrm(this);
                             TKSetFormTUL.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUL.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -273,7 +272,7 @@ namespace GarsaTia.TK
                         case GarsaTia_MainFrm.AIO_DVP02TUN:
                             isDVP02TUL = false;
                             GarsaTiaIniFilePath = GetTkExePath();
-                            FileName = GarsaTiaIniFilePath + "\\DVP02TUN_ValueRange.ini";
+                            FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUN = new TKParaSetFrm(this);
                             TKSetFormTUN.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUN.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -283,7 +282,7 @@ namespace GarsaTia.TK
                         case GarsaTia_MainFrm.AIO_DVP02TUR:
                             isDVP02TUL = false;
                             GarsaTiaIniFilePath = GetTkExePath();
-                            FileName = GarsaTiaIniFilePath + "\\DVP02TUR_ValueRange.ini";
+                            FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUR = new TKParaSetFrm(this);
                             TKSetFormTUR.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUR.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -306,7 +305,7 @@ namespace GarsaTia.TK
                 case DVP02TKL:
                     isDVP02TKL = true;
                     GarsaTiaIniFilePath = GetTkExePath();
-                    FileName = GarsaTiaIniFilePath + "\\DVP02TUL_ValueRange.ini";
+                    FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKL = new TKParaSetFrm(this);
                     TKSetFormTKL.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKL.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -316,7 +315,7 @@ namespace GarsaTia.TK
                 case DVP02TKN:
                     isDVP02TKL = false;
                     GarsaTiaIniFilePath = GetTkExePath();
-                    FileName = GarsaTiaIniFilePath + "\\DVP02TUN_ValueRange.ini";
+                    FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKR = new TKParaSetFrm(this);
                     TKSetFormTKR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKR.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -327,7 +326,7 @@ namespace GarsaTia.TK
                 case DVP02TKR:
                     isDVP02TKL = false;
                     GarsaTiaIniFilePath = GetTkExePath();
-                    FileName = GarsaTiaIniFilePath + "\\DVP02TUR_ValueRange.ini";
+                    FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKRR = new TKParaSetFrm(this);
                     TKSetFormTKRR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKRR.CheckTUModuleFieldEnableOrDisable(FileName);
@@ -349,10 +348,10 @@ namespace GarsaTia.TK
                     GarsaTiaL = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUL_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
 
                 Ini file = new Ini(FileName);
-                if (File.Exists(FileName))
+                if (System.IO.File.Exists(FileName))
                 {
                     Ini GarsaTia = new Ini(FileName);
                 }
@@ -367,7 +366,7 @@ namespace GarsaTia.TK
                     GarsaTia = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUN_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
 
                 TU_DefaultToStruct(ref cTKstruct,FileName);
 
@@ -380,7 +379,7 @@ namespace GarsaTia.TK
                     GarsaTiaR = null;
                 }
                 GarsaTiaIniFilePath = GetTkExePath();
-                FileName = GarsaTiaIniFilePath + "\\DVP02TUR_ValueRange.ini";
+                FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
 
                 TU_DefaultToStruct(ref cTKstruct, FileName);
             }
@@ -435,9 +434,9 @@ namespace GarsaTia.TK
                 Directory.CreateDirectory(ProjectInfo.GarsaTiaProjectPath);
             }
             string GarsaTiaProjectFilePath = ProjectInfo.GarsaTiaProjectPath + @"\TK.ini";
-            if (File.Exists(GarsaTiaProjectFilePath))
+            if (System.IO.File.Exists(GarsaTiaProjectFilePath))
             {
-                File.Delete(GarsaTiaProjectFilePath);
+                System.IO.File.Delete(GarsaTiaProjectFilePath);
             }
             Ini newIniFile = new Ini(GarsaTiaProjectFilePath);
             newIniFile.Write("Main Machine", "Language", SysLang);
@@ -571,7 +570,7 @@ namespace GarsaTia.TK
             {
                 cTUstruct[i] = new TUstruct();
             }
-            string ImagePath = GetTkExePath() + "\\AddTU_2.bmp";
+            string ImagePath = GetTkExePath() + "/AddTU_2.bmp";
             cxImage_TU1.Image = Image.FromFile(ImagePath);
             cxImage_TU2.Visible = false;
             cxImage_TU3.Visible = false;

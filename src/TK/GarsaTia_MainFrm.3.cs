@@ -10,38 +10,6 @@ namespace GarsaTia.TK
 {
     public partial class GarsaTia_MainFrm : Form
     {
-        public const int DVP02TKL = 0x44f;
-        public const int DVP02TKN = 0x54f;
-        public const int DVP02TKR = 0x64f;
-        public static String FileName;
-        private TabControl TK_PgCtrl;
-        private TabPage TK_TU_SetPage;
-        private PictureBox cxImage_TU1;
-        private Label cxLabel_TK;
-        private CheckBox cb_TU_all;
-        private CheckBox cb_TU8;
-        private CheckBox cb_TU7;
-        private CheckBox cb_TU6;
-        private CheckBox cb_TU5;
-        private CheckBox cb_TU4;
-        private CheckBox cb_TU3;
-        private CheckBox cb_TU2;
-        private CheckBox cb_TU1;
-        private PictureBox cxImage_TU8;
-        private PictureBox cxImage_TU7;
-        private PictureBox cxImage_TU6;
-        private PictureBox cxImage_TU5;
-        private PictureBox cxImage_TU4;
-        private PictureBox cxImage_TU3;
-        private PictureBox cxImage_TU2;
-        private Button btn_SL_TK_Write;
-        private SaveFileDialog saveFileDialog;
-
-        TUstruct[] cTUstruct;
-        TUstruct cTKstruct;
-        private List<CheckBox> TU_ModuleImgChkList = new List<CheckBox>();
-        private List<bool> TU_ModuleImgSave = new List<bool>();
-        public static List<string> MsgList;
 
         private void btn_SL_TK_Read_Click(object sender, EventArgs e)
         {
@@ -85,7 +53,7 @@ namespace GarsaTia.TK
             }
 
             int LastModule = 0;
-            String ADD = GetTkExePath() + "\\AddTU_2.bmp";
+            String ADD = GetTkExePath() + "/AddTU_2.bmp";
 
             if (LastModule == 0)
             {

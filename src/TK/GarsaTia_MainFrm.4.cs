@@ -14,7 +14,7 @@ namespace GarsaTia.TK
         {
 
 
-            this.DataChangeFg = false;
+            DataChangeFg = false;
 
             if (SaveFileName != null)
             {

@@ -1,9 +1,4 @@
-using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Linq;
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
-using DevExpress.XtraWaitForm;
 using System;
 using System.Drawing;
 using System.IO;

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Delta.General;
 using System.Timers;
 using System.Drawing;
 using System.IO;
@@ -495,7 +494,7 @@ namespace GarsaTia.TK
                     }
 
                     //顯示空白TU1圖檔
-                    string pszModuleFile = GetTkExePath() + "\\AddTU_2.bmp";//夾帶後綴.bmp檔名
+                    string pszModuleFile = GetTkExePath() + "/AddTU_2.bmp";//夾帶後綴.bmp檔名
 
                     if (MoudleNum == 0)
                     {

@@ -1,22 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using System.Globalization;
 using System.Threading;
 using GarsaTia.TK.Utility;
 using Resource.Resx;
-using Delta.General.Log;
 using DevExpress.Utils;
-using Delta.General.UI;
 using Infralution.Localization;
 using System.Text;
-using MyFrm;
-using MyFrm.SubFrm;
-using Delta.General.Handler;
-using MyUtility;
-using Delta.General;
 
 namespace GarsaTia.TK
 {
@@ -179,8 +171,8 @@ namespace GarsaTia.TK
             cxLabel_TU7.Text = pre_cxLabel_TU7;
             cxLabel_TU8.Text = pre_cxLabel_TU8;
 
-            string ADDTU_NewPath = GetTkExePath() + @"\ADDTU_new.bmp";
-            string ADDTU_OldPath = GetTkExePath() + @"\AddTU_2.bmp";
+            string ADDTU_NewPath = GetTkExePath() + @"/ADDTU_new.bmp";
+            string ADDTU_OldPath = GetTkExePath() + @"/AddTU_2.bmp";
 
             if (pre_cxImage_TU1_visible == true)
             {

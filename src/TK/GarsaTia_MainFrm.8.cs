@@ -245,7 +245,7 @@ namespace GarsaTia.TK
 												else
 												{
 													//if all picture were move, picture and label will be set image and information
-													string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+													string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 													// A new TUstruct replaces the entry whose machine
 													// data has already been copied up into index 6.
 													cTUstruct[7] = new TUstruct();                                           //clear informations
@@ -417,7 +417,7 @@ namespace GarsaTia.TK
 											else
 											{
 												//if all picture were move, picture and label will be set image and information
-												string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+												string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 												cTUstruct[7] = new TUstruct();                                           //clear informations
 												cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 												cxLabel_TU8.Visible = false;
@@ -551,7 +551,7 @@ namespace GarsaTia.TK
 										else
 										{
 											//if all picture were move, picture and label will be set image and information
-											string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+											string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 											cTUstruct[7] = new TUstruct();                                           //clear informations
 											cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 											cxLabel_TU8.Visible = false;
@@ -660,7 +660,7 @@ namespace GarsaTia.TK
 									else
 									{
 										//if all picture were move, picture and label will be set image and information
-										string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+										string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 										cTUstruct[7] = new TUstruct();                                           //clear informations
 										cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 										cxLabel_TU8.Visible = false;
@@ -745,7 +745,7 @@ namespace GarsaTia.TK
 								else
 								{
 									//if all picture were move, picture and label will be set image and information
-									string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+									string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 									cTUstruct[7] = new TUstruct();                                           //clear informations
 									cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 									cxLabel_TU8.Visible = false;
@@ -805,7 +805,7 @@ namespace GarsaTia.TK
 							else
 							{
 								//if all picture were move, picture and label will be set image and information
-								string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+								string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 								cTUstruct[7] = new TUstruct();                                           //clear informations
 								cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 								cxLabel_TU8.Visible = false;
@@ -843,7 +843,7 @@ namespace GarsaTia.TK
 						else
 						{
 							//if all picture were move, picture and label will be set image and information
-							string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+							string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 							cTUstruct[7] = new TUstruct();                                           //clear informations
 							cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 							cxLabel_TU8.Visible = false;
@@ -853,7 +853,7 @@ namespace GarsaTia.TK
 					else if(TU_Check_Image == 8)
 					{
 						//if all picture were move, picture and label will be set image and information
-						string TU_imagePath = GetTkExePath() + @"\AddTU_2.bmp";
+						string TU_imagePath = GetTkExePath() + @"/AddTU_2.bmp";
 						// Deleting slot 8 has nothing to shift, so the slot is reset directly
 						// without checking MachineType; the guard has already required its flag to
 						// be true.
@@ -944,7 +944,7 @@ namespace GarsaTia.TK
                 // The path is built from ProjectInfo.GetEipExePath() plus Help\UserManual, not
                 // from GetTkExePath, which the add picture uses. Passing a document path with an
                 // empty argument string makes the shell open the file in its registered viewer.
-                System.Diagnostics.Process.Start(ProjectInfo.GetEipExePath() + @"\Help\UserManual\"+ manualname,"");
+                System.Diagnostics.Process.Start(ProjectInfo.GetEipExePath() + @"/Help/UserManual/"+ manualname,"");
             }
             catch
             {

@@ -5,7 +5,6 @@ namespace GarsaTia.TK
 {
     public partial class GarsaTia_MainFrm : Form
     {
-        public static List<string> MsgList = new List<string>();
 
         public static bool TK_DownloadParaOnly = false;
 
@@ -16,5 +15,14 @@ namespace GarsaTia.TK
         public static bool OnlineTKCH2_SetAutoTune_TunPar = false;
         public static bool IsAutoTuneTKCH2 = false;
         public static bool AutoTuneTKCH2_from_TunPar_to_Ctrl = false;
+    
+
+        /// <summary>
+        /// 命令信息反馈
+        /// </summary>
+        public void AddCommandInfoLog(string StrCommandInfo)
+        {
+            System.Diagnostics.Trace.Write(StrCommandInfo);
+        }
     }
 }

@@ -10,7 +10,6 @@ using Infralution.Localization;
 using EvriLor;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Localization;
 using GarsaTia.TK.Utility;
 
 namespace GarsaTia.TK
@@ -71,6 +70,7 @@ namespace GarsaTia.TK
         private int TU_Drag_MachineType; //讓TU子Moudle顯示選則出來的TU
         private TUstruct[] cTUstruct = new TUstruct[8];
         private TUstruct cTKstruct = new TUstruct();
+        public TKParaSetFrm tkParaSetfrm;
 
         private List<TextBox> TKCH1_TempList = new List<TextBox>();
         private List<TextBox> TKCH1_TimeList = new List<TextBox>();
@@ -87,7 +87,6 @@ namespace GarsaTia.TK
         public static string TkiniPath;
         public static string GarsaTiaIniFilePath;
 
-        private IContainer components;
         private ToolStrip toolStrip1;
         private ToolStripDropDownButton MmFile;
         private ToolStripMenuItem openToolStripMenuItem;
@@ -203,10 +202,10 @@ namespace GarsaTia.TK
             {
                 ProjectInfo.MainForm = this;
                 TkiniPath = ProjectInfo.GarsaTiaProjectPath + "\\TK.ini";
-                if (!File.Exists(TkiniPath))
+                if (!System.IO.File.Exists(TkiniPath))
                 {
-                    string str2 = GetTkExePath() + @"\TK.ini";
-                    File.Copy(str2, TkiniPath, true);
+                    string str2 = GetTkExePath() + @"/TK.ini";
+                    System.IO.File.Copy(str2, TkiniPath, true);
                 }
                 Ini ini = new Ini(TkiniPath);
                 SysLang = ini.ReadIni("Main Machine", "Language", 500);
@@ -274,7 +273,7 @@ namespace GarsaTia.TK
         //訊息檔加入List
         private void Message_List_Add()
         {
-            string path = GetTkExePath() + "\\Language\\ES2MESG_" + SysLang + ".ini";
+            string path = GetTkExePath() + "/Language/ES2MESG_" + SysLang + ".ini";
             Ini ini = new Ini(path);
             if (ini != null)
             {
@@ -328,7 +327,7 @@ namespace GarsaTia.TK
                     else if(cTKstruct.TU_DetailInfo.MachineType == DVP02TKR)
                         this.cxLabel_TK.Text = "TK-R";
 
-                    string filepath = GetTkExePath() + "\\AddTU_2.bmp";
+                    string filepath = GetTkExePath() + "/AddTU_2.bmp";
                     for (int i = 0; i < 8; i++)
                     {
                         if (cTUstruct[i].TU_DetailInfo.MachineType !=0)
@@ -578,7 +577,7 @@ namespace GarsaTia.TK
         private void cxImage_TU0_DragDrop(object sender, DragEventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            string addTU = GetTkExePath() + "\\ADDTU_new.bmp";
+            string addTU = GetTkExePath() + "/ADDTU_new.bmp";
 
 
             this.MoudleNum = Convert.ToInt16(((PictureBox)sender).Tag.ToString());
@@ -642,7 +641,7 @@ namespace GarsaTia.TK
                 return;
             }
             this.TU_ModuleImgSave[MoudleNum] = true;
-            string TU_MachinePath = GetTkExePath() + "\\AddTU_2.bmp";
+            string TU_MachinePath = GetTkExePath() + "/AddTU_2.bmp";
             if (this.MoudleNum == 0)
             {
                 cTUstruct[0] = new TUstruct();
@@ -709,7 +708,7 @@ namespace GarsaTia.TK
         /// <param name="pic">模擬Form的某個TU</param>
         private void SL_TU_Set_Detail(int MoudleNum, int TU_MachineType, PictureBox pic)
         {
-            string path = GetTkExePath() + "\\ADDTU_new.bmp";
+            string path = GetTkExePath() + "/ADDTU_new.bmp";
             pic.Image = Image.FromFile(path);
             cTUstruct[MoudleNum].ModuleType = (short)TU_MachineType;
             cTUstruct[MoudleNum].TU_DetailInfo.MachineType = (short)TU_MachineType;

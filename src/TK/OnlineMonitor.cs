@@ -191,6 +191,23 @@ namespace GarsaTia.TK
                 cts_Enable_TU.Cancel();
         }
 
+        /// <summary>
+        /// 監控是否執行中
+        /// </summary>
+        public bool Visible
+        {
+            get { return (cts_first != null && !cts_first.IsCancellationRequested) || (cts_Enable_TU != null && !cts_Enable_TU.IsCancellationRequested); }
+        }
+
+        /// <summary>
+        /// 關閉監控
+        /// </summary>
+        public void Close()
+        {
+            DisableMonitor();
+            DisableMonitorTU();
+        }
+
         #region Private Funcion
 
         private bool Enable_TU_Onlineaction(CancellationToken token, TKParaSetFrm mainForm, int CurTUModuleID)

@@ -1,9 +1,7 @@
 namespace GarsaTia.TK
 {
     using DevExpress.Utils;
-    using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using System;
     using System.Drawing;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.LookAndFeel;
 using System.Globalization;
 using System.Threading;
 using Infralution.Localization;

@@ -7,7 +7,6 @@ using Infralution.Localization;
 using System.Resources;
 using GarsaTia.TK.Utility;
 using DevExpress.XtraEditors;
-using GarsaTia.TK.DAL;
 
 namespace GarsaTia.TK
 {

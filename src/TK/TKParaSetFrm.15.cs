@@ -44,7 +44,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -57,7 +57,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -70,7 +70,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -96,7 +96,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -109,7 +109,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -124,7 +124,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -396,7 +396,7 @@ namespace GarsaTia.TK
                 {
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     SetCH1IntDefaultValue(strConfigDefaultValuePath);
                 }
@@ -405,7 +405,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
 
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
@@ -419,7 +419,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
 
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
@@ -436,7 +436,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -449,7 +449,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -462,7 +462,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -481,7 +481,7 @@ namespace GarsaTia.TK
                 {
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     SetCH2IntDefaultValue(strConfigDefaultValuePath);
                 }
@@ -490,7 +490,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -503,7 +503,7 @@ namespace GarsaTia.TK
                     ReadRangeIni  oReadRangeIni = new ReadRangeIni ();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
                     
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
@@ -520,7 +520,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUL_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUL_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -533,7 +533,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUN_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUN_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {
@@ -546,7 +546,7 @@ namespace GarsaTia.TK
                     ReadRangeIni oReadRangeIni = new ReadRangeIni();
                     oReadRangeIni = null;
                     string StrV02UITKPath = GarsaTia_MainFrm.GetTkExePath();
-                    string strConfigDefaultValuePath = StrV02UITKPath + "\\DVP02TUR_ValueRange.ini";
+                    string strConfigDefaultValuePath = StrV02UITKPath + "/DVP02TUR_ValueRange.ini";
                     IO.Ini oINI = new IO.Ini(strConfigDefaultValuePath);
                     if (System.IO.File.Exists(strConfigDefaultValuePath))
                     {

@@ -1,13 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GarsaTia.DEF;
-using GarsaTia.BaseConfiguration;
-using DevExpress.Data;
-using DevExpress.XtraPrinting;
 using GarsaTia;
 using DevExpress.XtraEditors;
-using GarsaTia.DB.TKDataSetTableAdapters;
-using GarsaTia.DB;
 
 
 namespace GarsaTia.TK

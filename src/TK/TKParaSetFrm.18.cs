@@ -11,13 +11,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GarsaTia.TK.SQLBLL;
-using GarsaTia.TK.SQLDAL;
-using GarsaTia.TK.SQLMODEL;
-using Delta.General.Utility;
 using GarsaTia.TK.Utility;
 using GarsaTia.TK;
-using GarsaTia.TK.TUUtility;
 
 namespace GarsaTia.TK
 {

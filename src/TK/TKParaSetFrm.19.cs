@@ -1,6 +1,5 @@
 namespace GarsaTia.TK
 {
-    using Delta.General;
     using DevExpress.XtraEditors;
     using Resource;
     using System.IO.Ports;

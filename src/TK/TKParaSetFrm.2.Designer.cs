@@ -115,7 +115,7 @@ namespace GarsaTia.TK
             FileFullName = Arr_Temp + FileExtName;
             try
             {                
-                System.Diagnostics.Process.Start(GarsaTia.TK.Utility.ProjectInfo.GetEipExePath() + @"\Help\UserManual\" + FileFullName, "");
+                System.Diagnostics.Process.Start(GarsaTia.TK.Utility.ProjectInfo.GetEipExePath() + @"/Help/UserManual/" + FileFullName, "");
             }
             catch
             {

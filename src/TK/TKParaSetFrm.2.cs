@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Media;
-using Delta.General;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using GarsaTia.TK.VideoFrm;
 
 namespace GarsaTia.TK
 {

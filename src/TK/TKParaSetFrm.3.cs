@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using DevExpress.LookAndFeel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
@@ -882,7 +881,7 @@ namespace GarsaTia.TK
             //Beta  PID Mix設定值 與 SV的差
             cxTextEdit_TKCH1_Beta.Text = Convert.ToString(CurTU_Struct.Page1_CH1.Beta);
             //溫度單位選擇
-            cxComboBox_TKCH1_TempUnitE.SelectedIndex = CurTU_Struct.Page0_CH1.TemperatureType;
+            cxComboBox_TKCH1_TempUnitE.SelectedIndex = (int)CurTU_Struct.Page0_CH1.TemperatureType;
             //溫度控制器種類
             cxComboBox_TKCH1_CtrlE.SelectedIndex = CurTU_Struct.Page0_CH1.ControlType;
             //OUTPUT1 警報輸出動作種類
@@ -1229,7 +1228,7 @@ namespace GarsaTia.TK
             //Beta  PID Mix設定值 與 SV的差
             cxTextEdit_TKCH2_Beta.Text = Convert.ToString(CurTU_Struct.Page1_CH2.Beta);
             //溫度單位選擇
-            cxComboBox_TKCH2_TempUnitE.SelectedIndex = CurTU_Struct.Page0_CH2.TemperatureType;
+            cxComboBox_TKCH2_TempUnitE.SelectedIndex = (int)CurTU_Struct.Page0_CH2.TemperatureType;
             //溫度控制器種類
             cxComboBox_TKCH2_CtrlE.SelectedIndex = CurTU_Struct.Page0_CH2.ControlType;
             //OUTPUT1 警報輸出動作種類

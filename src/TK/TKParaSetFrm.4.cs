@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using GarsaTia;
-using Delta.Resources;
 	namespace GarsaTia.TK
 	{
 		public partial class TKParaSetFrm : System.Windows.Forms.Form

@@ -10,11 +10,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Resource;
-using GarsaTia.DBCommon;
-using GarsaTia.DBCommonSection;
-using GarsaTia.DBOperate;
-using GarsaTia.DBOperateSection;
-using GarsaTia.TC;
 using EvriLor;
 
 namespace GarsaTia.TK

@@ -9,7 +9,6 @@ using GarsaTia.TK.Utility;
 using System.Windows.Forms.DataVisualization.Charting;
 using EvriLor;
 using DevExpress.XtraEditors;
-using GarsaTia.TK.Properties;
 
 /******************************************************************
  * 
@@ -20,45 +19,6 @@ namespace GarsaTia.TK
 {
     public partial class TKParaSetFrm : Form
     {
-        private GarsaTia_MainFrm tkMainfrm;
-
-        #region 使用者自訂變數
-
-        private int CurTKModuleID_ParaFrm;
-
-        private TabControl cxPageControl_TKModule;
-        private TabPage cxPageControl_TKParaSetCH1;
-        private Chart Chart_TKCH1;
-        private TabPage cxPageControl_TKParaSetCH2;
-        private Chart Chart_TKCH2;
-        private ToolStripButton dxBarButton_TU_Online;
-        private ComboBoxEx cxComboBox_TKCH1_MoutAutoE;
-        private ComboBoxEx cxComboBox_TKCH1_CtrlE;
-        private ComboBoxEx cxComboBox_TKCH1_StartStyleE;
-        private ComboBoxEx cxComboBox_TKCH2_MoutAutoE;
-        private ComboBoxEx cxComboBox_TKCH2_TransTypeE;
-        private ComboBoxEx cxComboBox_TKCH2_AutoTuneE;
-        private ComboBoxEx cxComboBox_TKCH2_TKState;
-        private ComboBoxEx cxComboBox_TKCH2_CtrlE;
-        private ComboBoxEx cxComboBox_TKCH2_StartStepE;
-        private ComboBoxEx cxComboBox_TKCH2_StartStyleE;
-        //TK CH1 Temp Value List Variable
-        private List<TextBox> TKCH1_TempList;
-        //TK CH1 Time Value List Variable
-        private List<TextBox> TKCH1_TimeList;
-        //TK CH2 Temp Value List Variable
-        private List<TextBox> TKCH2_TempList;
-        //TK CH2 Time Value List Variable
-        private List<TextBox> TKCH2_TimeList;
-        //TK CH2 Max Step Value List Variable
-        private List<ComboBox> TKCH2_MaxStepList;
-        //TK Curve Draw
-        private List<ReadRangeIni.PointD> TKCH1_TempTimeD;
-        //TK CH2 Curve Draw
-        private List<ReadRangeIni.PointD> TKCH2_TempTimeD;
-
-        private int CurTUModuleID_ParaFrm;
-        #endregion
 
         #region TK和TU模組監控狀態
 

@@ -935,6 +935,15 @@ namespace GarsaTia.TK
             ChangeCloseHandler();
         }
         /// <summary>
+        /// 读取模块子设定
+        /// </summary>
+        private void TKSUB_SET_Read(int SubCmd, int SubLen)
+        {
+            TKSetParaResult subResult = ClassTKAppCmd.TKReadSystemSetPara(CurTKModuleID_ParaFrm, FirmVersionInt);
+            if (subResult.RetResult == false)
+                MessageBoxShowSelf(subResult.RetString);
+        }
+        /// <summary>
         /// 模块参数加载
         /// </summary>
         private void TKPara_Laod(int CurTKID)
@@ -1167,7 +1176,7 @@ namespace GarsaTia.TK
         /// <summary>
         /// 设置主界面变量
         /// </summary>
-        public void InitMainPara(GarsaTia_MainFrm _TKMainfrm, OnlineMonitor _TK_Module_Online)
+        internal void InitMainPara(GarsaTia_MainFrm _TKMainfrm, OnlineMonitor _TK_Module_Online)
         {
             // Must run before Resp_MainClose or AddCommandProgress. Both use these references
             // without a null check and throw NullReferenceException if they are unset.

@@ -12,7 +12,6 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Utils.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using GarsaTia.Communication;
