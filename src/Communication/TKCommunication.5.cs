@@ -337,7 +337,7 @@ namespace GarsaTia.Communication
 
                         if (TCC_AT_Tmp == 0 && TKMain_Form.IsAutoTuneCH1_from_TunPar_to_Ctrl())
                         {
-                            TK_OnlineTransferType = 208;
+                            TU_OnlineTransferType = 208;
                             TKMain_Form.SetAutoTuneCH1_from_TunPar_to_Ctrl(false);
                         }
 
@@ -354,7 +354,7 @@ namespace GarsaTia.Communication
 
                         if (TCH_AT_Tmp == 0 && TKMain_Form.IsAutoTuneCH2_from_TunPar_to_Ctrl())
                         {
-                            TK_OnlineTransferType = 209;
+                            TU_OnlineTransferType = 209;
                             TKMain_Form.SetAutoTuneCH2_from_TunPar_to_Ctrl(false);
                         }
                         break;

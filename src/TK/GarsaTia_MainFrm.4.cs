@@ -447,6 +447,11 @@ namespace GarsaTia.TK
                     bw.Write(myCOMM.ReverseBytes((UInt16)this.cTKstruct.TU_RS485Info.TransMode));
                     bw.Write(myCOMM.ReverseBytes((UInt16)this.cTKstruct.TU_RS485Info.Station));
                 }
+                //Write CPU_MO
+                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH1.MVMax)));
+                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH1.MVMin)));
+                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH2.MVMax)));
+                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH2.MVMin)));
                 for (int TU_Count = 0; TU_Count < NumberOfTU; TU_Count++)
                 {
                     bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTUstruct[TU_Count].Page1_CH1.MVMax)));
@@ -454,12 +459,6 @@ namespace GarsaTia.TK
                     bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTUstruct[TU_Count].Page1_CH2.MVMax)));
                     bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTUstruct[TU_Count].Page1_CH2.MVMin)));
                 }
-
-                //Write CPU_MO
-                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH1.MVMax)));
-                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH1.MVMin)));
-                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH2.MVMax)));
-                bw.Write(myCOMM.ReverseBytes((UInt16)(this.cTKstruct.Page1_CH2.MVMin)));
                 Byte[] WriteBuffer = mStream.ToArray();
 
                 System.IO.File.WriteAllBytes(SaveFileName, WriteBuffer);

@@ -68,6 +68,7 @@ namespace GarsaTia.TK
             this.ControlBox = false;
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.progressBarControl1);
+            this.Controls.Add(this.simpleButton1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -84,7 +84,7 @@ namespace GarsaTia.TK
                 {
                     mymonitor.Write_TUCRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this, CurTUModuleID_ParaFrm);
                 }
-                else if (this.CurTKModuleID_ParaFrm == 0x044F || this.CurTKModuleID_ParaFrm == 0x045F || this.CurTKModuleID_ParaFrm == 0x046F) //Case TK
+                else if (this.CurTKModuleID_ParaFrm == 0x44F || this.CurTKModuleID_ParaFrm == 0x54F || this.CurTKModuleID_ParaFrm == 0x64F) //Case TK
                 {
                     mymonitor.Write_CRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this);
                 }
@@ -177,7 +177,7 @@ namespace GarsaTia.TK
                 {
                     mymonitor.Write_TUCRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this, CurTUModuleID_ParaFrm);
                 }
-                else if (this.CurTKModuleID_ParaFrm == 0x044F || this.CurTKModuleID_ParaFrm == 0x045F || this.CurTKModuleID_ParaFrm == 0x046F) //Case TK
+                else if (this.CurTKModuleID_ParaFrm == 0x44F || this.CurTKModuleID_ParaFrm == 0x54F || this.CurTKModuleID_ParaFrm == 0x64F) //Case TK
                 {
                     mymonitor.Write_CRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this);
                 }
