@@ -185,7 +185,10 @@ namespace GarsaTia.TK
                     cTUstruct[i-1] = task.Result[i];
                 }
                 
-                // After a successful scan, the tab control keeps only the settings page.
+                // After a successful scan, the tab control keeps only the settings page. The
+                // focus moves to the tab control first, so removing the focused page selects no
+                // empty tab.
+                TK_PgCtrl.Focus();
                 TK_PgCtrl.TabPages.Clear();
                 TK_PgCtrl.TabPages.Add(TK_TU_SetPage);
                 XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[186], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
