@@ -41,6 +41,7 @@ namespace GarsaTia.TK
                     PLCType = Convert.ToInt16(cUART.ReverseBytes(br.ReadUInt16()));         //型號keyTU資料，兩台不同型號檔案可否讀取
                     if (PLCType != cb_TypeChoice.SelectedIndex)
                     {
+                        PLCType = cb_TypeChoice.SelectedIndex;
                         MessageBox.Show(MsgList[152]);
                         if (inputfile != null)
                         {

@@ -259,6 +259,7 @@ namespace GarsaTia.TK
 													// picture. Its caption is hidden and its flag is
 													// false, so it cannot be deleted in turn.
 													cxLabel_TU8.Visible = false;
+													cxLabel_TU8.Text = "";
 													TU_ModuleImgSave[7] = false;
 												}
 											}
@@ -421,6 +422,7 @@ namespace GarsaTia.TK
 												cTUstruct[7] = new TUstruct();                                           //clear informations
 												cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 												cxLabel_TU8.Visible = false;
+												cxLabel_TU8.Text = "";
 												TU_ModuleImgSave[7] = false;
 											}
 										}
@@ -555,6 +557,7 @@ namespace GarsaTia.TK
 											cTUstruct[7] = new TUstruct();                                           //clear informations
 											cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 											cxLabel_TU8.Visible = false;
+											cxLabel_TU8.Text = "";
 											TU_ModuleImgSave[7] = false;
 										}
 									}
@@ -664,6 +667,7 @@ namespace GarsaTia.TK
 										cTUstruct[7] = new TUstruct();                                           //clear informations
 										cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 										cxLabel_TU8.Visible = false;
+										cxLabel_TU8.Text = "";
 										TU_ModuleImgSave[7] = false;
 									}
 								}
@@ -749,6 +753,7 @@ namespace GarsaTia.TK
 									cTUstruct[7] = new TUstruct();                                           //clear informations
 									cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 									cxLabel_TU8.Visible = false;
+									cxLabel_TU8.Text = "";
 									TU_ModuleImgSave[7] = false;
 								}
 							}
@@ -809,6 +814,7 @@ namespace GarsaTia.TK
 								cTUstruct[7] = new TUstruct();                                           //clear informations
 								cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 								cxLabel_TU8.Visible = false;
+								cxLabel_TU8.Text = "";
 								TU_ModuleImgSave[7] = false;
 							}
 						}
@@ -847,6 +853,7 @@ namespace GarsaTia.TK
 							cTUstruct[7] = new TUstruct();                                           //clear informations
 							cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 							cxLabel_TU8.Visible = false;
+							cxLabel_TU8.Text = "";
 							TU_ModuleImgSave[7] = false;
 						}
 					}
@@ -860,6 +867,7 @@ namespace GarsaTia.TK
 						cTUstruct[7] = new TUstruct();                                           //clear informations
 						cxImage_TU8.Image = Image.FromFile(TU_imagePath);
 						cxLabel_TU8.Visible = false;
+						cxLabel_TU8.Text = "";
 						TU_ModuleImgSave[7] = false;
 					}
 					// Runs once after whichever branch ran, and only when the user did not answer

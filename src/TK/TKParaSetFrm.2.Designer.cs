@@ -21,7 +21,7 @@ namespace GarsaTia.TK
         {
             int Reg_Addr = 0, Reg_Page = 0;
             double TempValue = 0;
-            if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode.ToString() == "Return")
+            if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 System.Windows.Forms.TextBox TB_Sender = (System.Windows.Forms.TextBox)sender;
                 if (IsTemperatureSensorType(Channel.CH2))
@@ -126,7 +126,7 @@ namespace GarsaTia.TK
         {
             int Reg_Addr = 0, Reg_Page = 0;
             double TempValue = 0;
-            if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode.ToString() == "Return")
+            if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 System.Windows.Forms.TextBox TB_Sender = (System.Windows.Forms.TextBox)sender;
                 double temp = 0.0;

@@ -409,7 +409,7 @@ using GarsaTia;
 			int iCol = 0;
 			double dInputValue = 0.0;
 			double temp = 0.0;
-			if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode.ToString() == "Return")
+			if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
 				TextBox pcxTextEdit = (TextBox)sender;
 				if (this.IsTemperatureSensorType(TKParaSetFrm.Channel.CH1))
@@ -558,7 +558,7 @@ using GarsaTia;
 			double temp = 0.0;
 			int iIndex = 0;
 			int iCol = 0;
-			if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode.ToString() == "Return")
+			if (this.dxBarButton_TU_Online.CheckState == System.Windows.Forms.CheckState.Checked && e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
 				TextBox pcxTextEdit = (TextBox)sender;
 				temp = 0;

@@ -547,7 +547,7 @@ namespace GarsaTia.TK
         /// </summary>
         private void cxTextEdit_TKCH1_000_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 System.Windows.Forms.TextBox cxTextEdit = (System.Windows.Forms.TextBox)sender;
                 if (cxComboBox_TKCH1_TransTypeE.SelectedIndex == 3 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 4 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 5 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 2 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 1 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 27)

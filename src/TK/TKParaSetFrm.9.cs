@@ -268,7 +268,7 @@ namespace GarsaTia.TK
         //TK模組溫度設定資訊快速鍵檢查(TKCH2模組).
         private void cxTextEdit_TKCH2_000_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 TextBox ctextbox = (TextBox)sender;
                 if (cxComboBox_TKCH2_TransTypeE.SelectedIndex == 3 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 4 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 5 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 2 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 1)

@@ -436,6 +436,12 @@ namespace GarsaTia.TK
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TKParaSetFrm));
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Series series3 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series4 = new System.Windows.Forms.DataVisualization.Charting.Series();
             this.cxPageControl_TKModule = new System.Windows.Forms.TabControl();
             this.cxPageControl_TKParaSetCH1 = new System.Windows.Forms.TabPage();
             this.cxTabSheet_TKCH1 = new System.Windows.Forms.TabControl();
@@ -1134,6 +1140,7 @@ namespace GarsaTia.TK
             this.panel9.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH1_StartSet)).BeginInit();
             this.cxGroupBox_TKCH1_StartSet.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Chart_TKCH1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH1_Monitor)).BeginInit();
             this.cxGroupBox_TKCH1_Monitor.SuspendLayout();
             this.cxPageControl_TKParaSetCH2.SuspendLayout();
@@ -1164,6 +1171,7 @@ namespace GarsaTia.TK
             this.panel12.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH2_StartSet)).BeginInit();
             this.cxGroupBox_TKCH2_StartSet.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Chart_TKCH2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH2_Monitor)).BeginInit();
             this.cxGroupBox_TKCH2_Monitor.SuspendLayout();
             this.cxTabSheet_TKModuleInfo.SuspendLayout();
@@ -2759,8 +2767,18 @@ namespace GarsaTia.TK
             // 
             // Chart_TKCH1
             // 
+            chartArea1.Name = "ChartArea1";
+            this.Chart_TKCH1.ChartAreas.Add(chartArea1);
             resources.ApplyResources(this.Chart_TKCH1, "Chart_TKCH1");
             this.Chart_TKCH1.Name = "Chart_TKCH1";
+            series1.ChartArea = "ChartArea1";
+            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series1.Name = "Series1";
+            series2.ChartArea = "ChartArea1";
+            series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series2.Name = "Series2";
+            this.Chart_TKCH1.Series.Add(series1);
+            this.Chart_TKCH1.Series.Add(series2);
             // 
             // cxPageControl_TKParaSetCH2
             // 
@@ -4288,8 +4306,18 @@ namespace GarsaTia.TK
             // 
             // Chart_TKCH2
             // 
+            chartArea2.Name = "ChartArea1";
+            this.Chart_TKCH2.ChartAreas.Add(chartArea2);
             resources.ApplyResources(this.Chart_TKCH2, "Chart_TKCH2");
             this.Chart_TKCH2.Name = "Chart_TKCH2";
+            series3.ChartArea = "ChartArea1";
+            series3.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series3.Name = "Series1";
+            series4.ChartArea = "ChartArea1";
+            series4.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series4.Name = "Series2";
+            this.Chart_TKCH2.Series.Add(series3);
+            this.Chart_TKCH2.Series.Add(series4);
             // 
             // cxTabSheet_TKModuleInfo
             // 
@@ -4427,6 +4455,7 @@ namespace GarsaTia.TK
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH2_Monitor)).EndInit();
             this.cxGroupBox_TKCH2_Monitor.ResumeLayout(false);
             this.cxGroupBox_TKCH2_Monitor.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Chart_TKCH2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH2_StartSet)).EndInit();
             this.cxGroupBox_TKCH2_StartSet.ResumeLayout(false);
             this.cxGroupBox_TKCH2_StartSet.PerformLayout();
@@ -4478,6 +4507,7 @@ namespace GarsaTia.TK
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH1_Monitor)).EndInit();
             this.cxGroupBox_TKCH1_Monitor.ResumeLayout(false);
             this.cxGroupBox_TKCH1_Monitor.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Chart_TKCH1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cxGroupBox_TKCH1_StartSet)).EndInit();
             this.cxGroupBox_TKCH1_StartSet.ResumeLayout(false);
             this.cxGroupBox_TKCH1_StartSet.PerformLayout();
