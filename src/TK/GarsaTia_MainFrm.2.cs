@@ -320,7 +320,6 @@ namespace GarsaTia.TK
                     TKSetFormTKR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKR.CheckTUModuleFieldEnableOrDisable(FileName);
                     TKSetFormTKR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
-                    Default_TK(GarsaTia_MainFrm.DVP02TKN);
                     TKSetFormTKR.ShowDialog();
                     break;
                 case DVP02TKR:
@@ -331,7 +330,6 @@ namespace GarsaTia.TK
                     TKSetFormTKRR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKRR.CheckTUModuleFieldEnableOrDisable(FileName);
                     TKSetFormTKRR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
-                    Default_TK(GarsaTia_MainFrm.DVP02TKR);
                     TKSetFormTKRR.ShowDialog();
                     break;
                 default:

@@ -858,7 +858,7 @@ namespace GarsaTia.TK
             //偏差溫度
             cxTextEdit_TKCH1_BiasE.Text = Convert.ToString(CurTU_Struct.Page1_CH1.BIAS * 0.1);
             //輸出1下限值
-            cxTextEdit_TKCH1_Output1MVE.Text = Convert.ToString(CurTU_Struct.Page1_CH1.Output1_MV * 0.1);
+            cxTextEdit_TKCH1_Output1MVE.Text = Convert.ToString(CurTU_Struct.Page1_CH1.Output1_MV);
             //I控制補償值
             long tempIMV = Convert.ToInt64((CurTU_Struct.Page1_CH1.I_MV_HighWord << 16)) + (CurTU_Struct.Page1_CH1.I_MV_LowWord & 0xffff);
             cxTextEdit_TKCH1_IMVE.Text = Convert.ToString(tempIMV);
@@ -1205,7 +1205,7 @@ namespace GarsaTia.TK
             //偏差溫度
             cxTextEdit_TKCH2_BiasE.Text = Convert.ToString(CurTU_Struct.Page1_CH2.BIAS * 0.1);
             //輸出1下限值
-            cxTextEdit_TKCH2_Output1MVE.Text = Convert.ToString(CurTU_Struct.Page1_CH2.Output1_MV * 0.1);
+            cxTextEdit_TKCH2_Output1MVE.Text = Convert.ToString(CurTU_Struct.Page1_CH2.Output1_MV);
             //I控制補償值
             long tempIMVCH2 = Convert.ToInt64((CurTU_Struct.Page1_CH2.I_MV_HighWord << 16)) + (CurTU_Struct.Page1_CH2.I_MV_LowWord & 0xffff);
             cxTextEdit_TKCH2_IMVE.Text = Convert.ToString(tempIMVCH2);
