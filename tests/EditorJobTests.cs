@@ -37,12 +37,20 @@ namespace Tests
                     Click(ed, "cxButton_TK_Cancel");
                 });
                 Assert.Equal(20, main.get_curTKstr().Page0_CH1.FilterElement);
+                main.get_curTKstr().Page0_CH1.Output1UpperLimit = 1000;     // a word the form doesn't show
                 Edit(main, 0, ed =>
                 {
                     Type(ed, "cxTextEdit_TKCH1_FactorE", "12");
+                    Select(ed, "cxComboBox_TKCH1_CtrlE", 3);        // ON/OFF
                     Click(ed, "cxButton_TK_OK");
                 });
                 Assert.Equal(12, main.get_curTKstr().Page0_CH1.FilterElement);
+                Assert.Equal(1000, main.get_curTKstr().Page0_CH1.Output1UpperLimit);
+                Edit(main, 0, ed =>
+                {
+                    Assert.False(Get<TextBox>(ed, "cxTextEdit_TKCH1_KcKpE").Enabled);   // greyed by the stored mode
+                    Click(ed, "cxButton_TK_Cancel");
+                });
                 Assert.Equal(TKN, main.get_curTKstr().TU_DetailInfo.MachineType);
             }
         }
@@ -93,6 +101,14 @@ namespace Tests
                 Assert.Equal(new short[] { 10, 20 }, tk.Page3_CH1.ExeTypeType0.Take(2));
                 Assert.Equal(300, tk.Page6_CH1.TemperatureType7[0]);
                 Assert.Equal(5, tk.Page6_CH1.ExeTypeType7[0]);
+                Edit(main, 0, ed =>
+                {
+                    Select(ed, "cxComboBox_TKCH1_TransTypeE", 3);   // CH1 analog, CH2 a temperature sensor: its steps take tenths
+                    Select(ed, "cxComboBox_TKCH2_TransTypeE", 6);
+                    Type(ed, "cxTextEdit_TKCH2_000", "25.5");
+                    Assert.False(Shown(138));
+                    Click(ed, "cxButton_TK_Cancel");
+                });
             }
         }
 
@@ -187,6 +203,10 @@ namespace Tests
                 Assert.True(WaitFor(() => dev.Read(8) == 1), "auto-tune " + dev.Read(8));
                 TypeEnter(ed, "cxTextEdit_TKCH1_SetSVE", "60");  // analog input: raw value
                 Assert.True(WaitFor(() => dev.Read(4) == 60), "CH1 SV " + dev.Read(4));
+                TypeEnter(ed, "cxTextEdit_TKCH1_SetSVE", "99999");  // out of range: the message, nothing written
+                Assert.True(Shown(138));
+                WaitFor(() => false, 500);
+                Assert.Equal(60, dev.Read(4));
                 Get<TabControl>(ed, "cxPageControl_TKModule").SelectedTab = Get<TabPage>(ed, "cxPageControl_TKParaSetCH2");
                 TypeEnter(ed, "cxTextEdit_TKCH2_MoutE", "5");    // page 11 CR12 = register 256 + 12, in tenths
                 Assert.True(WaitFor(() => dev.Read(268) == 50), "CH2 MOUT " + dev.Read(268));

@@ -799,11 +799,6 @@ namespace GarsaTia.Communication
                     isSend = SendTK10((int)TK_COMMAND_TKTU_CRNO.TKTU_CommunicationStatus_M8, param_tku, 1);
                 }
             }
-            else if (iTK_SetValue_Page == 10 || iTK_SetValue_Page == 11)
-            {
-                // CH2 頁10/11: 模組起始 + CR + 224 / 256
-                isSend = SendTK10((CurTUModuleID + 1) * 0x1000 + iTK_SetValue_CRNO + (iTK_SetValue_Page == 10 ? 224 : 256), param_tku, 1);
-            }
             // Closing the writer also closes its memory stream. The payload array was already
             // copied out, so nothing sent depends on the stream after this point.
             tk_writer_tku.Close();
@@ -948,11 +943,6 @@ namespace GarsaTia.Communication
                 // Page 11 register 12 goes to the communication-status write command, mirroring
                 // the module version's TKTU_CommunicationStatus branch.
                 isSend = SendTK10((int)TK_COMMAND.TK_Write_TUTKTU_CommunicationStatus, param_tku, 1);
-            }
-            else if (iTK_SetValue_Page == 10 || iTK_SetValue_Page == 11)
-            {
-                // CH2 頁10/11: CR + 224 / 256
-                isSend = SendTK10(iTK_SetValue_CRNO + (iTK_SetValue_Page == 10 ? 224 : 256), param_tku, 1);
             }
             tk_writer_tku.Close();
 

@@ -264,9 +264,9 @@ namespace GarsaTia.TK
                             GarsaTiaIniFilePath = GetTkExePath();
                             FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUL = new TKParaSetFrm(this);
+                            TKSetFormTUL.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUL.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUL.CheckTUModuleFieldEnableOrDisable(FileName);
-                            TKSetFormTUL.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUL.ShowDialog();
                             break;
                         case GarsaTia_MainFrm.AIO_DVP02TUN:
@@ -274,9 +274,9 @@ namespace GarsaTia.TK
                             GarsaTiaIniFilePath = GetTkExePath();
                             FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUN = new TKParaSetFrm(this);
+                            TKSetFormTUN.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUN.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUN.CheckTUModuleFieldEnableOrDisable(FileName);
-                            TKSetFormTUN.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUN.ShowDialog();
                             break;
                         case GarsaTia_MainFrm.AIO_DVP02TUR:
@@ -284,9 +284,9 @@ namespace GarsaTia.TK
                             GarsaTiaIniFilePath = GetTkExePath();
                             FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
                             TKParaSetFrm TKSetFormTUR = new TKParaSetFrm(this);
+                            TKSetFormTUR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUR.TU_StructToForm(ref cTUstruct[CurTUModuleID]);
                             TKSetFormTUR.CheckTUModuleFieldEnableOrDisable(FileName);
-                            TKSetFormTUR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                             TKSetFormTUR.ShowDialog();
                             break;
                         default:
@@ -307,9 +307,9 @@ namespace GarsaTia.TK
                     GarsaTiaIniFilePath = GetTkExePath();
                     FileName = GarsaTiaIniFilePath + "/DVP02TUL_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKL = new TKParaSetFrm(this);
+                    TKSetFormTKL.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKL.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKL.CheckTUModuleFieldEnableOrDisable(FileName);
-                    TKSetFormTKL.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKL.ShowDialog();
                     break;
                 case DVP02TKN:
@@ -317,9 +317,9 @@ namespace GarsaTia.TK
                     GarsaTiaIniFilePath = GetTkExePath();
                     FileName = GarsaTiaIniFilePath + "/DVP02TUN_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKR = new TKParaSetFrm(this);
+                    TKSetFormTKR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKR.CheckTUModuleFieldEnableOrDisable(FileName);
-                    TKSetFormTKR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKR.ShowDialog();
                     break;
                 case DVP02TKR:
@@ -327,9 +327,9 @@ namespace GarsaTia.TK
                     GarsaTiaIniFilePath = GetTkExePath();
                     FileName = GarsaTiaIniFilePath + "/DVP02TUR_ValueRange.ini";
                     TKParaSetFrm TKSetFormTKRR = new TKParaSetFrm(this);
+                    TKSetFormTKRR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKRR.TU_StructToForm(ref cTKstruct);
                     TKSetFormTKRR.CheckTUModuleFieldEnableOrDisable(FileName);
-                    TKSetFormTKRR.UpdateCurMachineType(CurTKModuleID, CurTUModuleID);
                     TKSetFormTKRR.ShowDialog();
                     break;
                 default:

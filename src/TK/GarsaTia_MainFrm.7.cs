@@ -299,16 +299,10 @@ namespace GarsaTia.TK
         }
         public void set_curTKstr(TUstruct getcurTKstruct)
         {
-            getcurTKstruct.ModuleType = cTKstruct.ModuleType;
-            getcurTKstruct.TU_DetailInfo.MachineType = cTKstruct.TU_DetailInfo.MachineType;
-            getcurTKstruct.TU_DetailInfo.FirmwareVer = cTKstruct.TU_DetailInfo.FirmwareVer;
             cTKstruct = getcurTKstruct;
         }
         public void set_curTUstr(TUstruct tUstruct)
         {
-            tUstruct.ModuleType = cTUstruct[CurTUModuleID].ModuleType;
-            tUstruct.TU_DetailInfo.MachineType = cTUstruct[CurTUModuleID].TU_DetailInfo.MachineType;
-            tUstruct.TU_DetailInfo.FirmwareVer = cTUstruct[CurTUModuleID].TU_DetailInfo.FirmwareVer;
             cTUstruct[CurTUModuleID] = tUstruct;
         }
         #endregion

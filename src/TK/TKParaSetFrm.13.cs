@@ -546,13 +546,14 @@ namespace GarsaTia.TK
                 {
                     tmpTKArray[ii] = new TUstruct();
                 }
+                tmpTKArray[CurTUModuleID_ParaFrm] = tkMainfrm.get_curTUstr(CurTUModuleID_ParaFrm);
                 TU_FormToStruct(tmpTKArray[CurTUModuleID_ParaFrm]);
 
                 tkMainfrm.set_curTUstr(tmpTKArray[CurTUModuleID_ParaFrm]);
             }
             else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
             {
-                TUstruct tmpTKStruct = new TUstruct();
+                TUstruct tmpTKStruct = tkMainfrm.get_curTKstr();
                 TU_FormToStruct(tmpTKStruct);
 
                 tkMainfrm.set_curTKstr(tmpTKStruct);

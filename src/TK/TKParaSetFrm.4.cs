@@ -24,7 +24,7 @@ using GarsaTia;
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH1_Hystersis" || pcxTextEdit.Name == "cxTextEdit_TKCH1_Output1AlarmE"
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH1_Output1Alarm2E" || pcxTextEdit.Name == "cxTextEdit_TKCH1_Output2AlarmE"
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH1_Output2Alarm2E" || pcxTextEdit.Name == "cxTextEdit_TKCH1_WaitFunction"
-			|| Convert.ToInt16(pcxTextEdit.Tag) == 88)
+			|| (Convert.ToInt16(pcxTextEdit.Tag) == 88 && pcxTextEdit.Name.StartsWith("cxTextEdit_TKCH1_")))
 			{
 				if (cxComboBox_TKCH1_TransTypeE.SelectedIndex == 3 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 4 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 5 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 2 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 1 || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 27)
 				{
@@ -171,7 +171,8 @@ using GarsaTia;
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH2_HeatAdjust" || pcxTextEdit.Name == "cxTextEdit_TKCH2_CoolAdjust"
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH2_Hystersis" || pcxTextEdit.Name == "cxTextEdit_TKCH2_Output1AlarmE"
 			   || pcxTextEdit.Name == "cxTextEdit_TKCH2_Output1Alarm2E" || pcxTextEdit.Name == "cxTextEdit_TKCH2_Output2AlarmE"
-			   || pcxTextEdit.Name == "cxTextEdit_TKCH2_Output2Alarm2E" || pcxTextEdit.Name == "cxTextEdit_TKCH2_WaitFunction")
+			   || pcxTextEdit.Name == "cxTextEdit_TKCH2_Output2Alarm2E" || pcxTextEdit.Name == "cxTextEdit_TKCH2_WaitFunction"
+			|| Convert.ToInt16(pcxTextEdit.Tag) == 88)
 			{
 				if (cxComboBox_TKCH2_TransTypeE.SelectedIndex == 3 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 4 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 5 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 2 || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 1)
 				{
@@ -426,12 +427,14 @@ using GarsaTia;
 						{
 							DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft",
 									MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							return;
 						}
 					}
 					else
 					{
 						DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft",
 									MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
 					}
 				}
 				else
@@ -444,6 +447,7 @@ using GarsaTia;
 					{
 						DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft",
 									MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
 					}
 
 				}
@@ -573,12 +577,14 @@ using GarsaTia;
 					{
 						DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft",
 									MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
 					}
 				}
 				else
 				{
 					DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft",
 									MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
 				}
 
 				if (cxPageControl_TKModule.SelectedTab == cxPageControl_TKParaSetCH1)  //CH1
