@@ -246,7 +246,7 @@ namespace Tests
                 Click(ed, "dxBarButton_TU_DownloadPara");
                 Assert.Equal(33, dev.Read(23));
                 Click(ed, "cxButton_TKResetFactory");
-                Assert.True(WaitFor(() => dev.Read(23) == 20));     // the module's own default
+                Assert.True(WaitFor(() => dev.Read(0x24D) == 0x0501));  // the restore-defaults command
                 Assert.Equal(Harness.RangeDefault("DVP02TUR_ValueRange.ini", "PAGE0", 23).ToString(), Text(ed, Cyc));
                 Click(ed, "cxButton_TK_Cancel");
             }), TKR);

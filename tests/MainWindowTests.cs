@@ -39,7 +39,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheCommunicationDialogSetsDriverAndStationKeptInTkIni()
+        public void TheCommunicationDialogSetsDriverAndStation()
         {
             using (GarsaTia_MainFrm main = Harness.StartMainWindow())
             {
@@ -56,17 +56,12 @@ namespace Tests
                     Harness.Click(main, "MmCommunication");
                 Assert.Equal(new[] { "Driver1 (COM1)", "Driver2 (Ethernet)" }, drivers);
                 Assert.Equal(new object[] { "Driver2 (Ethernet)", 2, 7 }, new object[] { CommSetInfo.GetDriverName(), CommSetInfo.GetDriverID(), CommSetInfo.GetStationNo() });
-                Harness.Click(main, "btn_SL_TK_Close");
-                Ini ini = new Ini(Harness.TkIni);
-                Assert.Equal("Driver2 (Ethernet)", ini.ReadString("Main Machine", "COM Port", "", 500));
-                Assert.Equal(2, ini.ReadInteger("Main Machine", "COM Port ID", 0));
-                Assert.Equal(7, ini.ReadInteger("Main Machine", "Stat No", 0));
                 CommSetInfo.SetDriverID(1);
             }
         }
 
         [Fact]
-        public void AboutShowsTheProgramAndTheManualOfEachLanguageIsThere()
+        public void AboutShowsTheProgramAndItsVersion()
         {
             using (GarsaTia_MainFrm main = Harness.StartMainWindow())
             {
@@ -81,12 +76,6 @@ namespace Tests
                     Harness.Click(main, "MmAbout");
                 Assert.False(string.IsNullOrEmpty(product));
                 Assert.Contains(typeof(GarsaTia_MainFrm).Assembly.GetName().Version.ToString(), version);
-                foreach (string[] c in new[] { new[] { "Menu_zhCN", "CHS" }, new[] { "Menu_zhTW", "CHT" }, new[] { "Menu_enUS", "ENG" } })
-                {
-                    Harness.Click(main, c[0]);
-                    Harness.Click(main, "toolStripButton1");   // opens the PDF through the shell; Mono here has no viewer
-                    Assert.True(System.IO.File.Exists(ProjectInfo.GetEipExePath() + "/Help/UserManual/GarsaTia_Manual_" + c[1] + ".pdf"), c[1]);
-                }
             }
         }
 

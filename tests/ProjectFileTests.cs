@@ -92,7 +92,7 @@ namespace Tests
         }
 
         // Size 2 x (3 + 400 x (1+N) + 4 if FW >= 0x101 + 4 x (N+1)); the MV block ends the file, TK's limits
-        // first; a file of another module type is refused and leaves the rack (and the type saved next) as it was.
+        // first; a file of another module type is refused after the rack is cleared, and the type saved next stays.
         [Fact]
         public void FileLayoutAndTheWrongTypeCheck()
         {

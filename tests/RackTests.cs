@@ -93,6 +93,9 @@ namespace Tests
                 Assert.False(Get<CheckBox>(main, "cb_TU3").Checked);
                 Harness.Click(main, "cb_TU_all");
                 Assert.False(Get<CheckBox>(main, "cb_TU1").Checked || Get<CheckBox>(main, "cb_TU2").Checked || write.Enabled);
+                Harness.Click(main, "cb_TU2");
+                Delete(main, 1);                                // slot 2's box goes with its TU: nothing is ticked
+                Assert.False(write.Enabled);
             }
         }
 

@@ -190,6 +190,7 @@ namespace GarsaTia.TK
                     
                 }
             }
+            IsDownloadButtonEnable();
         }
         private short getModuleIDByTUModuleDef(int TUModuleDef)
         {

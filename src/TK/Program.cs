@@ -20,6 +20,8 @@ namespace GarsaTia.TK
         {
             GetArguments();
 
+            Application.ThreadException += ThreadException;
+            AppDomain.CurrentDomain.UnhandledException += UnhandledException;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new GarsaTia_MainFrm());

@@ -64,7 +64,7 @@ namespace GarsaTia.TK
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(500, 100);
+            this.ClientSize = new System.Drawing.Size(500, 124);
             this.ControlBox = false;
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.progressBarControl1);

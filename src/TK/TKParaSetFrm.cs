@@ -939,9 +939,6 @@ namespace GarsaTia.TK
         /// </summary>
         private void TKSUB_SET_Read(int SubCmd, int SubLen)
         {
-            TKSetParaResult subResult = ClassTKAppCmd.TKReadSystemSetPara(CurTKModuleID_ParaFrm, FirmVersionInt);
-            if (subResult.RetResult == false)
-                MessageBoxShowSelf(subResult.RetString);
         }
         /// <summary>
         /// 模块参数加载

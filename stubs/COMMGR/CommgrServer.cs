@@ -247,7 +247,7 @@ namespace COMMGR
 
         void LoadDefaults(int b)
         {
-            Array.Clear(map, b + 2, 0x24C);     // +2 .. +0x24D
+            Array.Clear(map, b + 2, 0x24B);     // +2 .. +0x24C; the command word stays
             map[b + 4] = map[b + 5] = 500;       // SV 50.0
             foreach (int p in new[] { b + 0x0B, b + 0xEB })
             {
