@@ -541,15 +541,10 @@ namespace GarsaTia.TK
         {
             if (CurTUModuleID_ParaFrm != -1)
             {
-                TUstruct[] tmpTKArray = new TUstruct[8];
-                for (int ii = 0; ii < tmpTKArray.Length; ii++)
-                {
-                    tmpTKArray[ii] = new TUstruct();
-                }
-                tmpTKArray[CurTUModuleID_ParaFrm] = tkMainfrm.get_curTUstr(CurTUModuleID_ParaFrm);
-                TU_FormToStruct(tmpTKArray[CurTUModuleID_ParaFrm]);
+                TUstruct tmpTUStruct = tkMainfrm.get_curTUstr(CurTUModuleID_ParaFrm);
+                TU_FormToStruct(tmpTUStruct);
 
-                tkMainfrm.set_curTUstr(tmpTKArray[CurTUModuleID_ParaFrm]);
+                tkMainfrm.set_curTUstr(tmpTUStruct);
             }
             else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
             {
