@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GarsaTia.TK;
@@ -171,21 +172,46 @@ namespace Tests
         [Fact]
         public void Job16_OnlineMonitoringShowsPvAndStatusAndStopsWhenOff()
         {
-            WithDevice((main, dev) => Edit(main, 0, ed =>
+            WithDevice((main, dev) =>
             {
-                Select(ed, "cxComboBox_TKCH1_TransTypeE", 6);   // a temperature sensor: PV in tenths
-                Answer = DialogResult.No;                       // monitor without downloading first
-                Click(ed, "dxBarButton_TU_Online");
-                Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniPVE") == "25.0℃"));
-                Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniStatus") == GarsaTia_MainFrm.MsgList[105]));   // stopped
-                Click(ed, "dxBarButton_TU_Online");
-                Assert.False(Get<ToolStripButton>(ed, "dxBarButton_TU_Online").Checked);
-                WaitFor(() => false, 300);
-                Get<Label>(ed, "cxLabel_TKCH1_MoniPVE").Text = "-";
-                WaitFor(() => false, 600);
-                Assert.Equal("-", Text(ed, "cxLabel_TKCH1_MoniPVE"));
-                Click(ed, "cxButton_TK_Cancel");
-            }));
+                Edit(main, 0, ed =>
+                {
+                    Select(ed, "cxComboBox_TKCH1_TransTypeE", 6);   // a temperature sensor: PV in tenths
+                    Answer = DialogResult.No;                       // monitor without downloading first
+                    Click(ed, "dxBarButton_TU_Online");
+                    Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniPVE") == "25.0℃"));
+                    Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniStatus") == GarsaTia_MainFrm.MsgList[105]));   // stopped
+                    Click(ed, "dxBarButton_TU_Online");
+                    Assert.False(Get<ToolStripButton>(ed, "dxBarButton_TU_Online").Checked);
+                    WaitFor(() => false, 300);
+                    Get<Label>(ed, "cxLabel_TKCH1_MoniPVE").Text = "-";
+                    WaitFor(() => false, 600);
+                    Assert.Equal("-", Text(ed, "cxLabel_TKCH1_MoniPVE"));
+                    Click(ed, "cxButton_TK_Cancel");
+                });
+                Harness.Drop(main, 1, 1);
+                Edit(main, 1, ed =>         // a TU's auto-tune ends while monitoring: the tuned float PID comes in, the monitor goes on
+                {
+                    Click(ed, "cxButton_TKReadInfo");                // firmware v4.10: PID as floats
+                    Click(ed, "dxBarButton_TU_Online");
+                    foreach (int ch in new[] { 1, 2 })              // one channel at a time: each has its own branch
+                    {
+                        Func<bool> tuning = () => ch == 1 ? GarsaTia_MainFrm.AutoTuneTKCH1_from_TunPar_to_Ctrl : GarsaTia_MainFrm.AutoTuneTKCH2_from_TunPar_to_Ctrl;
+                        dev.AutoTuneMs = 0;                         // runs until the monitor has seen it
+                        Select(ed, "cxComboBox_TKCH" + ch + "_AutoTuneE", 1);
+                        Assert.True(WaitFor(() => dev.Read(0x1007 + ch) == 1));
+                        TypeEnter(ed, "cxTextEdit_TKCH1_SetSVE", "60"); // a write: from now the monitor follows the module's auto-tune
+                        Assert.True(WaitFor(tuning), "auto-tune not seen");
+                        dev.AutoTuneMs = 300;
+                        Assert.True(WaitFor(() => !tuning()), "its end not seen");
+                        Get<Label>(ed, "cxLabel_TKCH1_MoniPVE").Text = "-";
+                        Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniPVE") != "-"), "the monitor stopped");
+                        Assert.Equal("2.5", Text(ed, "cxTextEdit_TKCH" + ch + "_KcKpE"));
+                    }
+                    Click(ed, "dxBarButton_TU_Online");
+                    Click(ed, "cxButton_TK_Cancel");
+                });
+            }, TKN, TUN);
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace Tests
                     Refused(ed, sv, "1300", 0);
                     Refused(ed, sv, "-200.1", 138);
                     Refused(ed, sv, "1300.1", 138);
+                    Refused(ed, sv, "", 205);
                     Click(ed, "cxButton_TK_Cancel");
                 });
         }

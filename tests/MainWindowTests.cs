@@ -50,7 +50,13 @@ namespace Tests
                     ComboBox cb = Get<ComboBox>(f, "cb_Driver");
                     drivers = cb.Items.Cast<string>().ToArray();
                     cb.SelectedIndex = 1;
-                    Get<NumericUpDown>(f, "UpDown_Station").Value = 7;
+                    NumericUpDown station = Get<NumericUpDown>(f, "UpDown_Station");
+                    foreach (string typed in new[] { "999", "7" })    // typed and left: clamped to 247, then 7
+                    {
+                        station.Focus();
+                        Get<TextBox>(station, "txtView").Text = typed;  // Mono's text box inside the up-down
+                        cb.Focus();
+                    }
                     Get<Button>(f, "btn_OK").PerformClick();
                 }))
                     Harness.Click(main, "MmCommunication");

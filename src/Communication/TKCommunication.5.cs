@@ -439,7 +439,6 @@ namespace GarsaTia.Communication
                             GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
-                            GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             Int64 out_at_state = Convert.ToInt16(GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16()));
                             Int16 gain_k = (Int16)GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             Int16 cycletime = (Int16)GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
@@ -525,7 +524,6 @@ namespace GarsaTia.Communication
                             System.IO.MemoryStream inms = new System.IO.MemoryStream(getData);
                             System.IO.BinaryReader ins = new System.IO.BinaryReader(inms);
                             Int64 TC_C2_P = Convert.ToInt16(GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16()));
-                            GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
                             GarsaTia_Winlib.ReverseBytes(ins.ReadUInt16());
 

@@ -30,6 +30,10 @@ namespace GarsaTia.TK
         {
             if (cb_Driver.SelectedIndex != -1)
                 CommSetInfo.SetDriverName((string)cb_Driver.SelectedItem);
+            // Under Mono the box's Value can keep a clamped number while it shows a newer one: store the one it shows.
+            decimal shown;
+            if (decimal.TryParse(UpDown_Station.Text, out shown))
+                UpDown_Station.Value = Math.Max(UpDown_Station.Minimum, Math.Min(UpDown_Station.Maximum, shown));
             CommSetInfo.SetStationNo((int)UpDown_Station.Value);
             DialogResult = DialogResult.OK;
         }

@@ -240,6 +240,7 @@ namespace GarsaTia.TK
                 }
                 else
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[205], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     pcxTextEdit.Focus();
                 }
             }

@@ -26,7 +26,7 @@ namespace COMMGR
         const int AmbientPV = 250;
         readonly ushort[] map = new ushort[0x10000];
         readonly int[] models = new int[9];     // [0] TK, [n] TU in slot n, 0 = empty
-        readonly int autoTuneMs;
+        public int AutoTuneMs;                  // how long a started auto-tune runs (0 = never ends)
         readonly Dictionary<int, DateTime> tuning = new Dictionary<int, DateTime>();
         readonly List<TcpClient> clients = new List<TcpClient>();
         TcpListener listener;
@@ -37,7 +37,7 @@ namespace COMMGR
         public CommgrServer(int port, int tkModel = 0x54F, int[] tuModels = null, int autoTuneMs = 3000)
         {
             this.port = port;
-            this.autoTuneMs = autoTuneMs;
+            AutoTuneMs = autoTuneMs;
             models[0] = tkModel;
             for (int n = 1; n <= 8; n++)
             {
@@ -282,7 +282,7 @@ namespace COMMGR
         }
 
         // PV moves toward SV while the channel runs, else toward ambient; a running auto-tune ends
-        // after autoTuneMs with tuned PID values in the channel's page 1.
+        // after AutoTuneMs with tuned PID values in the channel's page 1.
         void Step(int b, int ch)
         {
             int target = map[b + 6 + ch] == 1 ? (short)map[b + 4 + ch] : AmbientPV;
@@ -290,11 +290,11 @@ namespace COMMGR
             map[b + 0x24E + ch] = (ushort)(pv + Math.Max(-5, Math.Min(5, target - pv)));
             int at = b + 8 + ch;
             DateTime t0;
-            if (map[at] == 0 || autoTuneMs <= 0)
+            if (map[at] == 0 || AutoTuneMs <= 0)
                 tuning.Remove(at);
             else if (!tuning.TryGetValue(at, out t0))
                 tuning[at] = DateTime.Now;
-            else if ((DateTime.Now - t0).TotalMilliseconds >= autoTuneMs)
+            else if ((DateTime.Now - t0).TotalMilliseconds >= AutoTuneMs)
             {
                 tuning.Remove(at);
                 map[at] = 0;
