@@ -190,12 +190,15 @@ namespace Tests
                     Click(ed, "cxButton_TK_Cancel");
                 });
                 Harness.Drop(main, 1, 1);
-                Edit(main, 1, ed =>         // a TU's auto-tune ends while monitoring: the tuned float PID comes in, the monitor goes on
+                Edit(main, 1, ed =>         // a TU's auto-tune ends while monitoring: the tuned PID comes in, the monitor goes on
                 {
-                    Click(ed, "cxButton_TKReadInfo");                // firmware v4.10: PID as floats
-                    Click(ed, "dxBarButton_TU_Online");
-                    foreach (int ch in new[] { 1, 2 })              // one channel at a time: each has its own branch
+                    foreach (var c in new[] { Tuple.Create(1, 0x0410, "v4.10", "2.5"), Tuple.Create(2, 0x0410, "v4.10", "2.5"), Tuple.Create(2, 0x0409, "v4.09", "25") })
                     {
+                        int ch = c.Item1;                           // one channel at a time: each has its own branch
+                        dev.Write(0x1001, c.Item2);                 // firmware v4.10 and up: PID as floats, below: as integers
+                        Click(ed, "cxButton_TKReadInfo");
+                        Assert.True(WaitFor(() => Text(ed, "cxLabel_TKFWversion_E") == c.Item3));
+                        Click(ed, "dxBarButton_TU_Online");
                         Func<bool> tuning = () => ch == 1 ? GarsaTia_MainFrm.AutoTuneTKCH1_from_TunPar_to_Ctrl : GarsaTia_MainFrm.AutoTuneTKCH2_from_TunPar_to_Ctrl;
                         dev.AutoTuneMs = 0;                         // runs until the monitor has seen it
                         Select(ed, "cxComboBox_TKCH" + ch + "_AutoTuneE", 1);
@@ -206,9 +209,9 @@ namespace Tests
                         Assert.True(WaitFor(() => !tuning()), "its end not seen");
                         Get<Label>(ed, "cxLabel_TKCH1_MoniPVE").Text = "-";
                         Assert.True(WaitFor(() => Text(ed, "cxLabel_TKCH1_MoniPVE") != "-"), "the monitor stopped");
-                        Assert.Equal("2.5", Text(ed, "cxTextEdit_TKCH" + ch + "_KcKpE"));
+                        Assert.Equal(c.Item4, Text(ed, "cxTextEdit_TKCH" + ch + "_KcKpE"));
+                        Click(ed, "dxBarButton_TU_Online");
                     }
-                    Click(ed, "dxBarButton_TU_Online");
                     Click(ed, "cxButton_TK_Cancel");
                 });
             }, TKN, TUN);

@@ -461,21 +461,21 @@ namespace GarsaTia.Communication
                         if (!TKMain_Form.TKCH1_SupportFloatPID())
                         {
                             if (CurTUModuleID == 0)
-                                Ret = Parse03Header(4365, 5, ref getData, token);
+                                Ret = Parse03Header(4365, 14, ref getData, token);
                             else if (CurTUModuleID == 1)
-                                Ret = Parse03Header(8461, 5, ref getData, token);
+                                Ret = Parse03Header(8461, 14, ref getData, token);
                             else if (CurTUModuleID == 2)
-                                Ret = Parse03Header(12557, 5, ref getData, token);
+                                Ret = Parse03Header(12557, 14, ref getData, token);
                             else if (CurTUModuleID == 3)
-                                Ret = Parse03Header(16653, 5, ref getData, token);
+                                Ret = Parse03Header(16653, 14, ref getData, token);
                             else if (CurTUModuleID == 4)
-                                Ret = Parse03Header(20749, 5, ref getData, token);
+                                Ret = Parse03Header(20749, 14, ref getData, token);
                             else if (CurTUModuleID == 5)
-                                Ret = Parse03Header(24845, 5, ref getData, token);
+                                Ret = Parse03Header(24845, 14, ref getData, token);
                             else if (CurTUModuleID == 6)
-                                Ret = Parse03Header(28941, 5, ref getData, token);
+                                Ret = Parse03Header(28941, 14, ref getData, token);
                             else if (CurTUModuleID == 7)
-                                Ret = Parse03Header(33037, 5, ref getData, token);
+                                Ret = Parse03Header(33037, 14, ref getData, token);
                             if (!Ret) { LastErrorMsg = GarsaTia.TK.GarsaTia_MainFrm.MsgList[149]; return false; }
 
                             System.IO.MemoryStream inms = new System.IO.MemoryStream(getData);

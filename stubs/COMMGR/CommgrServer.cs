@@ -68,6 +68,12 @@ namespace COMMGR
                 return map[address];
         }
 
+        public void Write(int address, int value)
+        {
+            lock (map)
+                map[address] = (ushort)value;
+        }
+
         public void Start()
         {
             listener = new TcpListener(IPAddress.Loopback, port);
