@@ -167,25 +167,25 @@ namespace GarsaTia.Communication
             {
                 double dStep = 100.0 / 3;
 
-                Read_OnlyTU_BasicInfo_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page0_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page1_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page2_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page3_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
+                if (!Read_OnlyTU_BasicInfo_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page0_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page1_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page2_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page3_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
                 PrograssBarVal = PrograssBarVal + (int)dStep;
 
-                Read_OnlyTU_Page4_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page5_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page6_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page10_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page11_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
+                if (!Read_OnlyTU_Page4_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page5_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page6_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page10_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page11_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
                 PrograssBarVal = PrograssBarVal + (int)dStep;
 
-                Read_OnlyTU_Page12_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page13_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page14_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page15_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
-                Read_OnlyTU_Page16_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID);
+                if (!Read_OnlyTU_Page12_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page13_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page14_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page15_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
+                if (!Read_OnlyTU_Page16_ToStructure(getTUstruct, getData, PrograssBarVal, token, SetText, TUModuleID)) return false;
                 PrograssBarVal = PrograssBarVal + (int)dStep;
             }
             return true;
