@@ -34,30 +34,37 @@ namespace GarsaTia.Communication
                 return false;
             }
 
-            //Get Sector Size
-            if (restByteCnt > MAX_READ_BYTE_COUNT)
-                transmitSize = MAX_READ_BYTE_COUNT;
-            else
-                transmitSize = (uint)restByteCnt;
-
-            TK.Set03FuncParams(CommSetInfo.GetStationNo(), beginAddr, (int)transmitSize);
-            byte[] data = TK.Pack(null, 0);
-            if (!SendThenReceive(data))
+            while (restByteCnt > 0)
             {
-                return false;
-            }
+                //Get Sector Size
+                if (restByteCnt > MAX_READ_BYTE_COUNT)
+                    transmitSize = MAX_READ_BYTE_COUNT;
+                else
+                    transmitSize = (uint)restByteCnt;
 
-            if (TK.ResponseBlock.Data == null)
-            {
-                return false;
-            }
+                TK.Set03FuncParams(CommSetInfo.GetStationNo(), beginAddr, (int)transmitSize);
+                byte[] data = TK.Pack(null, 0);
+                if (!SendThenReceive(data))
+                {
+                    return false;
+                }
 
-            //get content
-            MemoryStream ms = new MemoryStream(TK.ResponseBlock.Data);
-            BinaryReader br = new BinaryReader(ms);
-            //*2為因每個位置存放2byte
-            byte[] getByte = br.ReadBytes((int)transmitSize * 2);
-            Array.Copy(getByte, 0, getTotalData, offSet, (int)(transmitSize * 2));
+                if (TK.ResponseBlock.Data == null)
+                {
+                    return false;
+                }
+
+                //get content
+                MemoryStream ms = new MemoryStream(TK.ResponseBlock.Data);
+                BinaryReader br = new BinaryReader(ms);
+                //*2為因每個位置存放2byte
+                byte[] getByte = br.ReadBytes((int)transmitSize * 2);
+                Array.Copy(getByte, 0, getTotalData, offSet, (int)(transmitSize * 2));
+
+                offSet += (int)(transmitSize * 2);
+                beginAddr += (int)transmitSize;
+                restByteCnt -= transmitSize;
+            }
 
             return true;
         }
