@@ -39,6 +39,7 @@ namespace GarsaTia.Communication
             byte[] TU_ByteArray = TU_stream.ToArray();
 
             int iOriginalPrograssBarVal = PrograssBarVal;
+            int iStep = 0;
             if (token.IsCancellationRequested == true)
             {
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[180] + ".UserStop";
@@ -50,7 +51,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = iOriginalPrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
             TU_Writer.Close();
 
 
@@ -101,7 +102,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
             CH1_Page0_Writer.Close();
 
 
@@ -148,7 +149,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
             CH1_Page1_Writer.Close();
 
 
@@ -186,7 +187,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH1_Page2_Writer.Close();
 
                 /////////////////通訊CH1 Page3
@@ -220,7 +221,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH1_Page3_Writer.Close();
 
                 /////////////////通訊CH1 Page4
@@ -254,7 +255,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH1_Page4_Writer.Close();
 
                 /////////////////通訊CH1 Page5
@@ -288,7 +289,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH1_Page5_Writer.Close();
 
                 /////////////////通訊CH1 Page6
@@ -324,7 +325,7 @@ namespace GarsaTia.Communication
                 }
                 CH1_Page6_Writer.Close();
             }
-            PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
 
             /////////////////////////CH2設定值
 
@@ -375,7 +376,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
             CH2_Page0_Writer.Close();
 
             //通訊CH2 Page1
@@ -421,7 +422,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+            PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
             CH2_Page1_Writer.Close();
 
 
@@ -459,7 +460,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH2_Page2_Writer.Close();
 
                 /////////////////通訊CH2 Page3
@@ -493,7 +494,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH2_Page3_Writer.Close();
 
                 /////////////////通訊CH2 Page4
@@ -527,7 +528,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH2_Page4_Writer.Close();
 
                 /////////////////通訊CH2 Page5
@@ -561,7 +562,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH2_Page5_Writer.Close();
 
                 /////////////////通訊CH2 Page6
@@ -595,7 +596,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + 7/ TotalModule;
+                PrograssBarVal = iOriginalPrograssBarVal + (++iStep) * 7 / TotalModule;
                 CH2_Page6_Writer.Close();
             }
 
