@@ -358,7 +358,7 @@ namespace GarsaTia.Communication
                         }
                         if (convTK2_AutoTuneE == 0)
                         {
-                            if (TKMain_Form.IsAutoTuneCH2_from_TunPar_to_Ctrl())
+                            if (TKMain_Form.IsAutoTuneCH2_from_TunPar_to_Ctrl() && TK_OnlineTransferType != 108)
                             {
                                 TK_OnlineTransferType = 109;
                                 TKMain_Form.SetAutoTuneCH2_from_TunPar_to_Ctrl(false);
