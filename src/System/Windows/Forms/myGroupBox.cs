@@ -21,15 +21,18 @@ namespace System.Windows.Forms
             Size tSize = TextRenderer.MeasureText(this.Text, this.Font);
             // The top edge starts half a font height down so it runs through the middle of the
             // caption. Width and height are reduced by one so the right and bottom lines fall
-            // inside the clip area.
-            Rectangle borderRectangle = new Rectangle(e.ClipRectangle.Y, (this.Font.Height / 2),
-                                                      e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1 - (this.Font.Height / 2));
-            e.Graphics.DrawRectangle(new Pen(BorderColor), borderRectangle);
+            // inside the control.
+            Rectangle borderRectangle = new Rectangle(0, (this.Font.Height / 2),
+                                                      this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1 - (this.Font.Height / 2));
+            using (Pen borderPen = new Pen(BorderColor))
+                e.Graphics.DrawRectangle(borderPen, borderRectangle);
             
             //attention:set the text bg color same as the control's backcolor
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(6, 0, tSize.Width, tSize.Height));
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(backBrush, new Rectangle(6, 0, tSize.Width, tSize.Height));
 
-            e.Graphics.DrawString(this.Text, this.Font, new Pen(this.ForeColor).Brush, 6, 0);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                e.Graphics.DrawString(this.Text, this.Font, textBrush, 6, 0);
         }
     }
 }
