@@ -178,98 +178,130 @@ namespace GarsaTia.TK
             {
                 cxLabel_TU1.Visible = pre_cxImage_TU1_visible;
                 cxImage_TU1.Visible = pre_cxImage_TU1_visible;
+                Image oldImage = cxImage_TU1.Image;
                 cxImage_TU1.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU2_visible == true)
             {
                 cxLabel_TU2.Visible = pre_cxImage_TU2_visible;
                 cxImage_TU2.Visible = pre_cxImage_TU2_visible;
+                Image oldImage = cxImage_TU2.Image;
                 cxImage_TU2.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU3_visible == true)
             {
                 cxLabel_TU3.Visible = pre_cxImage_TU3_visible;
                 cxImage_TU3.Visible = pre_cxImage_TU3_visible;
+                Image oldImage = cxImage_TU3.Image;
                 cxImage_TU3.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU4_visible == true)
             {
                 cxLabel_TU4.Visible = pre_cxImage_TU4_visible;
                 cxImage_TU4.Visible = pre_cxImage_TU4_visible;
+                Image oldImage = cxImage_TU4.Image;
                 cxImage_TU4.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU5_visible == true)
             {
                 cxLabel_TU5.Visible = pre_cxImage_TU5_visible;
                 cxImage_TU5.Visible = pre_cxImage_TU5_visible;
+                Image oldImage = cxImage_TU5.Image;
                 cxImage_TU5.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU6_visible == true)
             {
                 cxLabel_TU6.Visible = pre_cxImage_TU6_visible;
                 cxImage_TU6.Visible = pre_cxImage_TU6_visible;
+                Image oldImage = cxImage_TU6.Image;
                 cxImage_TU6.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU7_visible == true)
             {
                 cxLabel_TU7.Visible = pre_cxImage_TU7_visible;
                 cxImage_TU7.Visible = pre_cxImage_TU7_visible;
+                Image oldImage = cxImage_TU7.Image;
                 cxImage_TU7.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
             if (pre_cxImage_TU8_visible == true)
             {
                 cxLabel_TU8.Visible = pre_cxImage_TU8_visible;
                 cxImage_TU8.Visible = pre_cxImage_TU8_visible;
+                Image oldImage = cxImage_TU8.Image;
                 cxImage_TU8.Image = Image.FromFile(ADDTU_NewPath);
+                if (oldImage != null) oldImage.Dispose();
 
             }
 
             if (pre_cxAddImage_TU1_visible == true)
             {
                 cxImage_TU1.Visible = true;
+                Image oldImage = cxImage_TU1.Image;
                 cxImage_TU1.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU2_visible == true)
             {
                 cxImage_TU2.Visible = true;
+                Image oldImage = cxImage_TU2.Image;
                 cxImage_TU2.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU3_visible == true)
             {
                 cxImage_TU3.Visible = true;
+                Image oldImage = cxImage_TU3.Image;
                 cxImage_TU3.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU4_visible == true)
             {
                 cxImage_TU4.Visible = true;
+                Image oldImage = cxImage_TU4.Image;
                 cxImage_TU4.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU5_visible == true)
             {
                 cxImage_TU5.Visible = true;
+                Image oldImage = cxImage_TU5.Image;
                 cxImage_TU5.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU6_visible == true)
             {
                 cxImage_TU6.Visible = true;
+                Image oldImage = cxImage_TU6.Image;
                 cxImage_TU6.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU7_visible == true)
             {
                 cxImage_TU7.Visible = true;
+                Image oldImage = cxImage_TU7.Image;
                 cxImage_TU7.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             if (pre_cxAddImage_TU8_visible == true)
             {
                 cxImage_TU8.Visible = true;
+                Image oldImage = cxImage_TU8.Image;
                 cxImage_TU8.Image = Image.FromFile(ADDTU_OldPath);
+                if (oldImage != null) oldImage.Dispose();
             }
             MmSave.ToolTipText = Resource.Resx.MultiLanguage.GetString("Update_Combobox", "MmSave");
             Message_List_Add();
