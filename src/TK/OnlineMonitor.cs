@@ -303,10 +303,14 @@ namespace GarsaTia.TK
                             return;
 
                         Task.Factory.StartNew(() =>
-                      IsWriteDone = Online_Write_action(wcts.Token, garsaTia_MainFrm), CancellationToken.None, TaskCreationOptions.None, wscheduler);
+                      IsWriteDone = Online_Write_action(wcts.Token, garsaTia_MainFrm), CancellationToken.None, TaskCreationOptions.None, wscheduler).Wait();
                         if (IsWriteDone)
                         {
                             wcts.Cancel();// 停止掃描
+                        }
+                        else
+                        {
+                            break;
                         }
 
                         // 避免CPU overload
