@@ -99,7 +99,7 @@ namespace GarsaTia.TK
         {
             // Result is false only when the loop saw CancellationPending, whether from the Cancel
             // button or from SetProgressClose.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 FinishCallback(0);
             }
