@@ -63,7 +63,7 @@ namespace GarsaTia.TK
                     checkstr = "";
                 }
 
-                if (checkstr != "")
+                if (checkstr != "" && checkstr.IndexOf(":") != (-1))
                 {
                     head = checkstr.IndexOf(":");
                     _v_Min = checkstr.Substring(0, head);
