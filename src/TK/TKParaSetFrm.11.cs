@@ -145,8 +145,8 @@ namespace GarsaTia.TK
             this.cxComboBox_TKCH2_CtrlE.Enabled = isVisable;
             this.cxLabel_TKCH2_TUState.Enabled = isVisable;
             this.cxComboBox_TKCH2_TKState.Enabled = isVisable;
-            this.cxLabel_TKCH1_AutoTune.Enabled = isVisable;
-            this.cxComboBox_TKCH1_AutoTuneE.Enabled = isVisable;
+            this.cxLabel_TKCH2_AutoTune.Enabled = isVisable;
+            this.cxComboBox_TKCH2_AutoTuneE.Enabled = isVisable;
         }
         public void IsOnlineTextboxDisable(Boolean isVisable)
         {
@@ -457,7 +457,7 @@ namespace GarsaTia.TK
             this.cxTextEdit_TKCH1_Output1CycE.Enabled = true;
             this.cxTextEdit_TKCH2_Output1CycE.Enabled = true;
             this.cxTextEdit_TKCH1_Output2CycE.Enabled = true;
-            this.cxTextEdit_TKCH1_Output2CycE.Enabled = true;
+            this.cxTextEdit_TKCH2_Output2CycE.Enabled = true;
             if (GarsaTia_MainFrm.isDVP02TKL || GarsaTia_MainFrm.isDVP02TUL)
             {
                 this.cxLabel_TKCH1_AnalogMode.Enabled = true;
