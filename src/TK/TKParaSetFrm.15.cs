@@ -12,8 +12,10 @@ namespace GarsaTia.TK
     {
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            AboutForm oAboutForm = new AboutForm();
-            oAboutForm.ShowDialog();
+            using (AboutForm oAboutForm = new AboutForm())
+            {
+                oAboutForm.ShowDialog();
+            }
         }
 
         private void cxTabSheet_TKCH1_SelectedIndexChanged(object sender, EventArgs e)
