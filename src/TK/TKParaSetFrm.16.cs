@@ -322,7 +322,12 @@ namespace GarsaTia.TK
                    || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 1
                    || cxComboBox_TKCH1_TransTypeE.SelectedIndex == 27)
                 {
-                    SetValue = Convert.ToInt16(cxTextEdit_TKCH1_SetSVE.Text);
+                    short shTemp;
+                    if (!short.TryParse(cxTextEdit_TKCH1_SetSVE.Text, out shTemp))
+                    {
+                        return;
+                    }
+                    SetValue = shTemp;
                 }
                 else
                 {
@@ -368,7 +373,12 @@ namespace GarsaTia.TK
                    || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 2
                    || cxComboBox_TKCH2_TransTypeE.SelectedIndex == 1)
                 {
-                    SetValue = Convert.ToInt16(cxTextEdit_TKCH2_SetSVE.Text);
+                    short shTemp;
+                    if (!short.TryParse(cxTextEdit_TKCH2_SetSVE.Text, out shTemp))
+                    {
+                        return;
+                    }
+                    SetValue = shTemp;
                 }
                 else
                 {
@@ -379,7 +389,7 @@ namespace GarsaTia.TK
             {
                 return;
             }
-            if (cxPageControl_TKModule.SelectedTab == cxPageControl_TKParaSetCH2)
+            if (cxPageControl_TKModule.SelectedTab == cxPageControl_TKParaSetCH1)
             {
                 offset = 4;
                 ch = 1;
