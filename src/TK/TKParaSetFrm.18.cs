@@ -652,8 +652,10 @@ namespace GarsaTia.TK
                 dxBarButton_TU_Online.BackColor  = SystemColors.ButtonFace;
                 // ShowDialog blocks until the user closes the dialog. Its result is not read and
                 // the status is not checked again, so the method returns either way.
-                CommSetForm commSetFrom = new CommSetForm();
-                commSetFrom.ShowDialog();
+                using (CommSetForm commSetFrom = new CommSetForm())
+                {
+                    commSetFrom.ShowDialog();
+                }
             }
         } 
 
