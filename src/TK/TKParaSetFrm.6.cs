@@ -290,7 +290,7 @@ namespace GarsaTia.TK
                         // channel 1, this can raise the editor's change event before the following
                         // call.
                         cxComboBox_TKCH2_CtrlE.SelectedIndex = 0;
-                        TK_PID_RelAuto(1, false);
+                        TK_PID_RelAuto(2, false);
                         #endregion
                         // As for channel 1, this final assignment makes the channel 2 Output2Opt
                         // label follow isVisible.
