@@ -123,6 +123,8 @@ namespace GarsaTia.TK
             cxLabel_TKCH2_Tf.Enabled = false;
             cxLabel_TKCH2_Output1Cyc.Enabled = false;
             cxLabel_TKCH2_Output2Cyc.Enabled = false;
+            cxLabel_TKCH2_MoutAuto.Enabled = false;
+            cxLabel_TKCH2_Mout.Enabled = false;
 
             if (cxComboBox_TKCH1_CtrlE.SelectedIndex == 1) //Man
             {
@@ -132,8 +134,8 @@ namespace GarsaTia.TK
             }
             if (cxComboBox_TKCH2_CtrlE.SelectedIndex == 1) //Man
             {
-                cxLabel_TKCH2_Output1Cyc.Enabled = false;
-                cxLabel_TKCH2_Output2Cyc.Enabled = false;
+                cxLabel_TKCH2_MoutAuto.Enabled = true;
+                cxLabel_TKCH2_Mout.Enabled = true;
 
             }
             cxLabel_TKCH1_DeadBand.Enabled = false;
