@@ -520,6 +520,7 @@ namespace GarsaTia.TK
         #endregion
 
         #region ---------- 設定數值 蓋印浮動範圍檢查 ----------
+        private System.Windows.Forms.ToolTip rangeHintTip;
         /// <summary>
         /// Shows the allowed range of one parameter as a tooltip. The stored range is in tenths:
         /// each limit is cast to int and then scaled by 0.1, so v_Min -200 and v_Max 8000 show as
@@ -530,8 +531,9 @@ namespace GarsaTia.TK
         {
             ReadRangeIni.Ranger curRagne = new ReadRangeIni.Ranger();
             String str_Hint;
-            // A new ToolTip component is created on every call and is not kept in a field.
-            System.Windows.Forms.ToolTip Tip1 = new System.Windows.Forms.ToolTip();
+            // One ToolTip component is kept in a field and reused on every call.
+            if (rangeHintTip == null) rangeHintTip = new System.Windows.Forms.ToolTip();
+            System.Windows.Forms.ToolTip Tip1 = rangeHintTip;
 
             if (ReadRangeIni.getRagnge(iPageNo, iCRNo, ref curRagne, FileName))
             {
