@@ -149,6 +149,11 @@ namespace GarsaTia.TK
                     writevalue = 1;
                     islocal = 11;
                     IH1IH2GEMON = cxComboBox_TKCH1_MoutAutoE.SelectedIndex;
+                    if (IH1IH2GEMON == -1)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     OnlineMonitor onlinemonitor = new OnlineMonitor();
                     if (CurTUModuleID_ParaFrm != -1)
                     {
@@ -168,6 +173,11 @@ namespace GarsaTia.TK
                     writevalue = 11;
                     islocal = 11;
                     IH1IH2GEMON = cxComboBox_TKCH2_MoutAutoE.SelectedIndex;
+                    if (IH1IH2GEMON == -1)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     OnlineMonitor onlinemonitor = new OnlineMonitor();
                     if (CurTUModuleID_ParaFrm != -1)
                     {
@@ -180,10 +190,6 @@ namespace GarsaTia.TK
                             onlinemonitor.Write_MoutAutoE_Monitor(writevalue, islocal, IH1IH2GEMON, this);
                         }
                     }
-                }
-                if (IH1IH2GEMON == -1)
-                {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
