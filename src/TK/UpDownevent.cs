@@ -172,6 +172,7 @@ namespace GarsaTia.TK
             Sframm.ShowDialog();
 
             task.Wait();
+            Sframm.Dispose();
 
             // A null result covers a missing text delegate, a failed scan and an empty status
             // reply. Otherwise slot 0 holds the controller and slots 1 to 8 the sub-modules,
@@ -266,6 +267,7 @@ namespace GarsaTia.TK
             Sframm.ShowDialog();
 
             task.Wait();
+            Sframm.Dispose();
 
             if (task.Result != null)
             {
@@ -342,6 +344,7 @@ namespace GarsaTia.TK
             // once.
             cTKstruct = task.Result;
             task.Wait();
+            Sframm.Dispose();
 
             if (cTKstruct != null)
             {
@@ -460,6 +463,7 @@ namespace GarsaTia.TK
             Sframm.ShowDialog();
 
             task.Wait();
+            Sframm.Dispose();
 
             if (task.Result)
             {
@@ -545,6 +549,7 @@ namespace GarsaTia.TK
             {
                 XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[197] + ".", "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            Sframm.Dispose();
         }
 
         /// <summary>
@@ -616,6 +621,7 @@ namespace GarsaTia.TK
             {
                 XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[187], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            Sframm.Dispose();
         }
         //下載
         private bool Download(CancellationToken token, TUstruct cTKstruct)
@@ -689,6 +695,7 @@ namespace GarsaTia.TK
             {
                 XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[187], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            Sframm.Dispose();
         }
 
         /// <summary>
@@ -714,6 +721,7 @@ namespace GarsaTia.TK
             Sframm.ShowDialog();
 
             bool result = task.Result;
+            Sframm.Dispose();
         }
 
         //Obledex DX Download Action 
