@@ -169,6 +169,7 @@ namespace GarsaTia.TK.Utility
                 // Strips the drive letter so the install path can be re-rooted. For example,
                 // C:\Program Files\X\ becomes \Program Files\X\, and the file is then looked for
                 // at %LOCALAPPDATA%\VirtualStore\Program Files\X\DriverInfo.dri.
+                string installPath = path;
                 int index = path.IndexOf('\\');
                 path = path.Substring(index);
 
@@ -183,9 +184,8 @@ namespace GarsaTia.TK.Utility
                 }
                 else
                 {
-                    // The callers then load a bare DriverInfo.dri; if that throws, they return
-                    // false.
-                    path = string.Empty;
+                    // Falls back to the install folder copy.
+                    path = installPath;
                 }
             }
         }
