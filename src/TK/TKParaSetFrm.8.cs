@@ -483,6 +483,11 @@ namespace GarsaTia.TK
                     iCRNo = 0x01;
                     iRegAddress = 0x0B; /* 1112	手动输出 自动手动切换	bit00:CH1自动手动切换		bit01:CH2自动手动切换*/
                     iSetValue = cxComboBox_TKCH1_MoutAutoE.SelectedIndex;
+                    if (iSetValue == -1)
+                    {
+                        XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     OnlineMonitor OnlineMonitor1 = new OnlineMonitor();
                     // Both module IDs are read again from the main form before the write path is
                     // chosen, so this handler acts on the main form's current module even if
@@ -501,6 +506,11 @@ namespace GarsaTia.TK
                     iCRNo = 0x0B;
                     iRegAddress = 0x0B; /* 1112	手动输出 自动手动切换	bit00:CH1自动手动切换		bit01:CH2自动手动切换*/
                     iSetValue = cxComboBox_TKCH2_MoutAutoE.SelectedIndex;
+                    if (iSetValue == -1)
+                    {
+                        XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     OnlineMonitor OnlineMonitor1 = new OnlineMonitor();
                     CurTUModuleID_ParaFrm = tkMainfrm.getTUModuleID();
                     CurTKModuleID_ParaFrm = tkMainfrm.getTKModuleID();
@@ -511,10 +521,6 @@ namespace GarsaTia.TK
                     else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
                         OnlineMonitor1.Write_MoutAutoE_Monitor(iCRNo, iRegAddress, iSetValue, this);
                 }
-                // The write has already been issued by this point; this only reports an empty
-                // selection (-1) with message 138.
-                if (iSetValue == -1)
-                    XtraMessageBox.Show(GarsaTia_MainFrm.MsgList[138], "TK Soft", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
