@@ -34,6 +34,7 @@ namespace GarsaTia.Communication
             
             byte[] WBytes = Mem1.ToArray();
             int PrVal = PrograssBarVal;
+            int iStep = 0;
             Boolean TR = true; 
 
             if (CurTUModuleID == 0)
@@ -73,7 +74,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             Wr.Close();
 
             MemoryStream Mem2 = new MemoryStream();
@@ -154,7 +155,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             Wr1.Close();
 
             MemoryStream Mem3 = new MemoryStream();
@@ -231,7 +232,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             Wr2.Close();
 
             if (!GarsaTia_MainFrm.TK_DownloadParaOnly)
@@ -297,7 +298,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr3.Close();
 
                 MemoryStream Mem5 = new MemoryStream();
@@ -363,7 +364,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr4.Close();
 
                 MemoryStream Mem6 = new MemoryStream();
@@ -429,7 +430,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr5.Close();
 
                 MemoryStream Mem7 = new MemoryStream();
@@ -495,7 +496,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr6.Close();
 
                 MemoryStream Mem8 = new MemoryStream();
@@ -563,7 +564,7 @@ namespace GarsaTia.Communication
                 }
                 Wr7.Close();
             }
-            PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             //-----CH2-----
             MemoryStream Mem9 = new MemoryStream();
             BinaryWriter Wr8 = new BinaryWriter(Mem9);
@@ -643,7 +644,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             Wr8.Close();
 
             MemoryStream Mem10 = new MemoryStream();
@@ -720,7 +721,7 @@ namespace GarsaTia.Communication
                 LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                 return false;
             }
-            PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+            PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
             Wr9.Close();
 
             if (!GarsaTia_MainFrm.TK_DownloadParaOnly)
@@ -786,7 +787,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr10.Close();
 
                 MemoryStream Mem12 = new MemoryStream();
@@ -852,7 +853,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr11.Close();
 
                 MemoryStream Mem13 = new MemoryStream();
@@ -918,7 +919,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr12.Close();
 
                 MemoryStream Mem14 = new MemoryStream();
@@ -984,7 +985,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr13.Close();
 
                 MemoryStream Mem15 = new MemoryStream();
@@ -1050,7 +1051,7 @@ namespace GarsaTia.Communication
                     LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
-                PrograssBarVal = PrograssBarVal + (7 / TotalModule);
+                PrograssBarVal = PrVal + (++iStep) * 7 / TotalModule;
                 Wr14.Close();
             }
             #endregion//燒錄TU上四個功能模式的設定
