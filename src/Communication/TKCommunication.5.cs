@@ -352,7 +352,7 @@ namespace GarsaTia.Communication
                             }
                         }
 
-                        if (TCH_AT_Tmp == 0 && TKMain_Form.IsAutoTuneCH2_from_TunPar_to_Ctrl())
+                        if (TCH_AT_Tmp == 0 && TKMain_Form.IsAutoTuneCH2_from_TunPar_to_Ctrl() && TU_OnlineTransferType != 208)
                         {
                             TU_OnlineTransferType = 209;
                             TKMain_Form.SetAutoTuneCH2_from_TunPar_to_Ctrl(false);
