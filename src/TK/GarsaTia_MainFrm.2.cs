@@ -243,8 +243,8 @@ namespace GarsaTia.TK
             {
                 string title = Resource.Resx.MultiLanguage.GetString("Language", "ERROR");
                 DevExpress.XtraEditors.XtraMessageBox.Show(result, title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                CommSetForm newForm3 = new CommSetForm();
-                newForm3.ShowDialog();
+                using (CommSetForm newForm3 = new CommSetForm())
+                    newForm3.ShowDialog();
             }
             else
             {
@@ -451,14 +451,14 @@ namespace GarsaTia.TK
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CommSetForm newForm = new CommSetForm();
-            newForm.ShowDialog();
+            using (CommSetForm newForm = new CommSetForm())
+                newForm.ShowDialog();
         }
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            CommSetForm newForm3 = new CommSetForm();
-            newForm3.ShowDialog();
+            using (CommSetForm newForm3 = new CommSetForm())
+                newForm3.ShowDialog();
         }
         #region 上傳與下載處理functions
         private void dxBarButton_TU_Upload_Click(object sender, EventArgs e)
@@ -474,8 +474,8 @@ namespace GarsaTia.TK
                 string title = MsgList[(int)AllMessageList.Hint_Title_CommSettings];
                 result = MsgList[(int)AllMessageList.Hint_Content_Com_Setting];
                 MessageBox.Show(result, title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                CommSetForm newForm3 = new CommSetForm();
-                newForm3.ShowDialog();
+                using (CommSetForm newForm3 = new CommSetForm())
+                    newForm3.ShowDialog();
             }
             else
             {
@@ -502,8 +502,8 @@ namespace GarsaTia.TK
                 string title = MsgList[(int)AllMessageList.Hint_Title_CommSettings];
                 result = MsgList[(int)AllMessageList.Hint_Content_Com_Setting];
                 MessageBox.Show(result, title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                CommSetForm newForm3 = new CommSetForm();
-                newForm3.ShowDialog();
+                using (CommSetForm newForm3 = new CommSetForm())
+                    newForm3.ShowDialog();
             }
             else
             {

@@ -30,8 +30,8 @@ namespace GarsaTia.TK
                 StrBuf = MsgList[155];
                 XtraMessageBox.Show(StrBuf, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                CommSetForm dlg = new CommSetForm();
-                dlg.ShowDialog();
+                using (CommSetForm dlg = new CommSetForm())
+                    dlg.ShowDialog();
                 return;
             }
 
@@ -211,8 +211,8 @@ namespace GarsaTia.TK
                 StrBuf = MsgList[155];
                 MessageBox.Show(StrBuf, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                CommSetForm dlg = new CommSetForm();
-                dlg.ShowDialog();
+                using (CommSetForm dlg = new CommSetForm())
+                    dlg.ShowDialog();
                 return;
             }
 

@@ -21,8 +21,8 @@ namespace GarsaTia.TK
         /// <param name="e"></param>
         private void MmAbout_Click(object sender, EventArgs e)
         {
-            AboutForm fAboutFrm = new AboutForm();
-            fAboutFrm.ShowDialog();
+            using (AboutForm fAboutFrm = new AboutForm())
+                fAboutFrm.ShowDialog();
         }
 
         #region 全英語系

@@ -22,8 +22,8 @@ namespace GarsaTia.TK
                 caption = GarsaTia_MainFrm.MsgList[150]; //錯誤
                 msg = GarsaTia_MainFrm.MsgList[155];//檢查COMMGR是否通訊正常才可進行動作
                 MessageBox.Show(msg, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                CommSetForm NewCommSetForm = new CommSetForm();
-                NewCommSetForm.ShowDialog();
+                using (CommSetForm NewCommSetForm = new CommSetForm())
+                    NewCommSetForm.ShowDialog();
                 return;
             }
 

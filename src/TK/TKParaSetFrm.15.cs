@@ -346,8 +346,8 @@ namespace GarsaTia.TK
                 StrMessage= GarsaTia_MainFrm.MsgList[150];
                 strErrorMessage = GarsaTia_MainFrm.MsgList[155];
                 MessageBox.Show(strErrorMessage, StrMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                CommSetForm frm = new CommSetForm();
-                frm.ShowDialog();
+                using (CommSetForm frm = new CommSetForm())
+                    frm.ShowDialog();
                 return;
             }
 

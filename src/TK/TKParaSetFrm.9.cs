@@ -393,8 +393,8 @@ namespace GarsaTia.TK
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
 
-            CommSetForm mform = new CommSetForm();
-            mform.ShowDialog();
+            using (CommSetForm mform = new CommSetForm())
+                mform.ShowDialog();
         }
 
         public bool TriggerCombobox()
@@ -440,8 +440,8 @@ namespace GarsaTia.TK
                 caption = GarsaTia_MainFrm.MsgList[150];
                 message = GarsaTia_MainFrm.MsgList[155];
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                CommSetForm mform = new CommSetForm();
-                mform.ShowDialog();
+                using (CommSetForm mform = new CommSetForm())
+                    mform.ShowDialog();
                 return;
             }
 
