@@ -129,6 +129,15 @@ namespace Tests
                     Assert.Equal("20", Text(ed, Cyc));
                     Click(ed, "cxButton_TK_Cancel");
                 });
+                Harness.Drop(main, 1, 3);
+                Edit(main, 3, ed =>         // no TU answers at 0x3000: the upload fails and says so
+                {
+                    lock (Harness.Shown) Harness.Shown.Clear();
+                    Click(ed, "dxBarButton_TU_Upload");
+                    Assert.True(Shown(203));
+                    Assert.False(Shown(186));
+                    Click(ed, "cxButton_TK_Cancel");
+                });
             }, TKN, TUN, TUR);
         }
 
