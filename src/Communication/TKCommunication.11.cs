@@ -353,6 +353,8 @@ namespace GarsaTia.Communication
 
             #endregion            
 
+            if (LastErrorMsg != "")
+                return false;
             return true;
         }
         #endregion

@@ -46,11 +46,13 @@ namespace GarsaTia.Communication
                 byte[] data = TK.Pack(null, 0);
                 if (!SendThenReceive(data))
                 {
+                    LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
 
                 if (TK.ResponseBlock.Data == null)
                 {
+                    LastErrorMsg = GarsaTia_MainFrm.MsgList[149];
                     return false;
                 }
 
