@@ -148,7 +148,7 @@ namespace Tests
             }
         }
 
-        // The device has no TU in the ticked slot: its write is refused with a Modbus exception (02).
+        // The device has no TU in the ticked slot: its write, and a read of it, is refused with a Modbus exception (02).
         [Fact]
         public void ADeviceErrorReplyEndsTheJobWithItsMessage()
         {
@@ -161,6 +161,11 @@ namespace Tests
                 Assert.True(Harness.Shown.Any(s => s.StartsWith(Msg(184) + ": 02")), string.Join(" | ", Harness.Shown));
                 Assert.True(Harness.WasShown(Msg(188)));
                 Assert.False(Harness.WasShown(Msg(187)));
+                lock (Harness.Shown) Harness.Shown.Clear();
+                server.Write(0x0F01, TUR);                      // the TK lists a TU in slot 1 that does not answer: the read fails
+                Harness.Click(main, "btn_SL_TK_Read");
+                Assert.True(Harness.Shown.Any(s => s.StartsWith(Msg(184) + ": 02")), string.Join(" | ", Harness.Shown));
+                Assert.False(Harness.WasShown(Msg(186)));
             }
         }
 
