@@ -1,5 +1,5 @@
 /*
- * Register addresses of the online single-register writes (SendTK10 in TKCommunication.9.cs).
+ * Register addresses of the online single-register writes (SendTK10 in TKCommunication.RegisterWrites.cs).
  * Within a module, CR n of page 0 is register n, page 1 is n + 32 (CH1 page 1 starts at 0x2B),
  * CH2 pages 10/11 are n + 224 / n + 256 (0xEB / 0x10B): the registers the upload and the monitor
  * read back. TK_COMMAND is the TK (base 0); TK_COMMAND_TKTU_CRNO is TU slot k (CurTUModuleID k-1),
