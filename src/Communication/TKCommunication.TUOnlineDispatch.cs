@@ -75,14 +75,14 @@ namespace GarsaTia.Communication
                         Int64 TU_Volt_RunPT = GarsaTia_Winlib.ReverseBytes(ss.ReadUInt16());
                         ss.Close();
 
-                        if (TU_Volt_RunPT == 335)
+                        if (TU_Volt_RunPT == GarsaTia.TK.GarsaTia_MainFrm.AIO_DVP02TUL)
                             TKMain_Form.UpdateOutputMonit(false, false, false, false, true, true);
                         else
                             TKMain_Form.UpdateOutputMonit(true, true, true, true, false, false);
 
                         if (IsCR43Only)
                         {
-                            if (TU_Volt_RunPT == 335)
+                            if (TU_Volt_RunPT == GarsaTia.TK.GarsaTia_MainFrm.AIO_DVP02TUL)
                             {
                                 TKMain_Form.UpdateSetValue(false, false, false, false);
                                 TKMain_Form.Update_CH1CR45(false, false, false, false, true, true, true, true);
@@ -98,7 +98,7 @@ namespace GarsaTia.Communication
                         else
                         {
                             TKMain_Form.UpdateSetValue(true, true, true, true);
-                            if (TU_Volt_RunPT == 335)
+                            if (TU_Volt_RunPT == GarsaTia.TK.GarsaTia_MainFrm.AIO_DVP02TUL)
                             {
                                 TKMain_Form.Update_CH1CR45(false, false, false, false, false, false, true, true);
                                 TKMain_Form.Update_CH2CR45(false, false, false, false, false, false, true, true);
@@ -881,7 +881,7 @@ namespace GarsaTia.Communication
                         Int64 FW_USE_PT = GarsaTia_Winlib.ReverseBytes(cnins.ReadUInt16());
                         cnins.Close();
 
-                        if (FW_USE_PT == TK_DVP02TKL || FW_USE_PT == 335)
+                        if (FW_USE_PT == TK_DVP02TKL || FW_USE_PT == GarsaTia.TK.GarsaTia_MainFrm.AIO_DVP02TUL)
                         {
                             TKMain_Form.UpdateTKCH1_OutputMonit(TU_AL_MT);
                         }
@@ -961,7 +961,7 @@ namespace GarsaTia.Communication
                         Int64 FW_USE_PT = GarsaTia_Winlib.ReverseBytes(cnins.ReadUInt16());
                         cnins.Close();
 
-                        if (FW_USE_PT == TK_DVP02TKL || FW_USE_PT == 335)
+                        if (FW_USE_PT == TK_DVP02TKL || FW_USE_PT == GarsaTia.TK.GarsaTia_MainFrm.AIO_DVP02TUL)
                         {
                             TKMain_Form.UpdateTKCH2_OutputMonit(TU_AL_MT);
                         }

@@ -143,7 +143,7 @@ namespace GarsaTia.TK
                     }
                 }
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)//溫控器
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)//溫控器
             {
                 if (isDVP02TKL == false) //不带CH2二级警报
                 {
@@ -302,7 +302,7 @@ namespace GarsaTia.TK
                     }
                 }
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)//溫控器
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)//溫控器
             {
                 if (isDVP02TKL == true)//带CH2
                 {
@@ -415,7 +415,7 @@ namespace GarsaTia.TK
                         {
                             OnlineMonitor0.Write_TUTKState_Monitor(iMask0, iCtrlE0, this, CurTUModuleID_ParaFrm);
                         }
-                        else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                        else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                             OnlineMonitor0.Write_TKState_Monitor(iMask0, iCtrlE0, this);
                         break;
                     case 1://運作
@@ -426,7 +426,7 @@ namespace GarsaTia.TK
                         {
                             OnlineMonitor1.Write_TUTKState_Monitor(iMask1, iCtrlE1, this, CurTUModuleID_ParaFrm);
                         }
-                        else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                        else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                             OnlineMonitor1.Write_TKState_Monitor(iMask1, iCtrlE1, this);
                         break;
                     case 2://固定輸出控制
@@ -437,7 +437,7 @@ namespace GarsaTia.TK
                         {
                             OnlineMonitor2.Write_TUTKState_Monitor(iMask2, iCtrlE2, this, CurTUModuleID_ParaFrm);
                         }
-                        else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                        else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                             OnlineMonitor2.Write_TKState_Monitor(iMask2, iCtrlE2, this);
                         break;
                 }
@@ -462,7 +462,7 @@ namespace GarsaTia.TK
                 {
                     oMonitor.Write_TUCH1_AutoTuneE_Monitor(iAutoTuneE, this, iMask, CurTUModuleID_ParaFrm);
                 }
-                else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                     oMonitor.Write_TKCH1_AutoTuneE_Monitor(iAutoTuneE, this, iMask);
             }
         }
@@ -498,7 +498,7 @@ namespace GarsaTia.TK
                     {
                         OnlineMonitor1.Write_TUMoutAutoE_Monitor(iCRNo, iRegAddress, iSetValue, this, CurTUModuleID_ParaFrm);
                     }
-                    else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                    else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                         OnlineMonitor1.Write_MoutAutoE_Monitor(iCRNo, iRegAddress, iSetValue, this);
                 }
                 else
@@ -518,7 +518,7 @@ namespace GarsaTia.TK
                     {
                         OnlineMonitor1.Write_TUMoutAutoE_Monitor(iCRNo, iRegAddress, iSetValue, this, CurTUModuleID_ParaFrm);
                     }
-                    else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                    else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                         OnlineMonitor1.Write_MoutAutoE_Monitor(iCRNo, iRegAddress, iSetValue, this);
                 }
             }
@@ -691,7 +691,7 @@ namespace GarsaTia.TK
                 MyEvent.TU_Upload_Click(ref myTemp, this, CurTUModuleID_ParaFrm);
                 TU_StructToForm(ref myTemp[CurTUModuleID_ParaFrm]);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)//溫控器
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)//溫控器
             {
                 // Controller path: a single struct is fetched and uploaded, and no struct-to-form
                 // copy follows in this handler.
@@ -718,7 +718,7 @@ namespace GarsaTia.TK
             {
                 gCl_RS485Setting.Visible = false;
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)//溫控器
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)//溫控器
                 gCl_RS485Setting.Visible = true;
         }
 
@@ -767,7 +767,7 @@ namespace GarsaTia.TK
                 {
                     OnlineMonitor1.Write_TUCH1_CtrlE_Monitor(iCRNo, iRegAddress, iSetValue, this, 2, CurTUModuleID_ParaFrm);
                 }
-                else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                     OnlineMonitor1.Write_TKCH1_CtrlE_Monitor(iCRNo, iRegAddress, iSetValue, this, 2); 
             }
         }

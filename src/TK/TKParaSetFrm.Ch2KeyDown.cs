@@ -84,7 +84,7 @@ namespace GarsaTia.TK
                 {
                     mymonitor.Write_TUCRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this, CurTUModuleID_ParaFrm);
                 }
-                else if (this.CurTKModuleID_ParaFrm == 0x44F || this.CurTKModuleID_ParaFrm == 0x54F || this.CurTKModuleID_ParaFrm == 0x64F) //Case TK
+                else if (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR) //Case TK
                 {
                     mymonitor.Write_CRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this);
                 }
@@ -177,7 +177,7 @@ namespace GarsaTia.TK
                 {
                     mymonitor.Write_TUCRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this, CurTUModuleID_ParaFrm);
                 }
-                else if (this.CurTKModuleID_ParaFrm == 0x44F || this.CurTKModuleID_ParaFrm == 0x54F || this.CurTKModuleID_ParaFrm == 0x64F) //Case TK
+                else if (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR) //Case TK
                 {
                     mymonitor.Write_CRValue_Monitor(Reg_Addr, Reg_Page, TempValue, this);
                 }

@@ -45,7 +45,7 @@ namespace GarsaTia.TK
                             }
                             else
                             {
-                                if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                                if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                                 {
                                     onlinemonitor1.Write_TKState_Monitor(islocal1, writevalue0, this);
                                 }
@@ -66,7 +66,7 @@ namespace GarsaTia.TK
                             }
                             else
                             {
-                                if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                                if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                                 {
                                     onlinemonitor2.Write_TKState_Monitor(islocal2, writevalue1, this);
                                 }
@@ -87,7 +87,7 @@ namespace GarsaTia.TK
                             }
                             else
                             {
-                                if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                                if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                                 {
                                     onlinemonitor3.Write_TKState_Monitor(islocal3, writevalue2, this);
                                 }
@@ -126,7 +126,7 @@ namespace GarsaTia.TK
                 }
                 else
                 {
-                    if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                    if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                     {
                         onlinemonitor.Write_TKCH1_AutoTuneE_Monitor(writevalue, this, islocal);
                     }
@@ -161,7 +161,7 @@ namespace GarsaTia.TK
                     }
                     else
                     {
-                        if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                        if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                         {
                             onlinemonitor.Write_MoutAutoE_Monitor(writevalue, islocal, IH1IH2GEMON, this);
                         }
@@ -185,7 +185,7 @@ namespace GarsaTia.TK
                     }
                     else
                     {
-                        if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                        if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                         {
                             onlinemonitor.Write_MoutAutoE_Monitor(writevalue, islocal, IH1IH2GEMON, this);
                         }
@@ -464,7 +464,7 @@ namespace GarsaTia.TK
                 }
                 else
                 {
-                    if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                    if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                     {
                         TUstruct curTKstr = new TUstruct();
                         curTKstr = tkMainfrm.get_curTKstr();

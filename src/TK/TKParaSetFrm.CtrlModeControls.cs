@@ -273,7 +273,7 @@ namespace GarsaTia.TK
                 {
                     tkOnline.Write_TUCH1_CtrlE_Monitor(0, addrNum, value, this, 1, CurTUModuleID_ParaFrm);
                 }
-                else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                 {
                     tkOnline.Write_TKCH1_CtrlE_Monitor(0, addrNum, value, this, 1);
                 }

@@ -147,7 +147,7 @@ namespace GarsaTia.TK
                     }
                     oOnlineMonitor.Write_TU_default(ref strTUParameter, this, CurTUModuleID_ParaFrm);
                 }
-                else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                 {
                     TUstruct oTUstr = new TUstruct();
                     oTUstr= tkMainfrm.get_curTKstr();
@@ -332,7 +332,7 @@ namespace GarsaTia.TK
            {             
               oOnlineMonitor.Read_TUReadInfo_Monitor(this ,CurTUModuleID_ParaFrm);
            }
-          else  if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+          else  if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
            {
               oOnlineMonitor.Read_TKReadInfo_Monitor(this);
            }          
@@ -356,7 +356,7 @@ namespace GarsaTia.TK
             if (oDR == DialogResult.Yes)
             {
                 UpDownevent oUpDownevent = new UpDownevent();
-                if(CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+                if(CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                 {
                     TUstruct oTUstr = new TUstruct();
                     oTUstr= tkMainfrm.get_curTKstr();

@@ -391,27 +391,27 @@ namespace GarsaTia.TK
 
             if (cxLabel_TKModuleType_E.Text == "TU-L")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 335;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.AIO_DVP02TUL;
             }
             else if (cxLabel_TKModuleType_E.Text == "TU-N")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 591;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.AIO_DVP02TUN;
             }
             else if (cxLabel_TKModuleType_E.Text == "TU-R")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 847;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.AIO_DVP02TUR;
             }
             else if (cxLabel_TKModuleType_E.Text == "TK-L")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 1103;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.DVP02TKL;
             }
             else if (cxLabel_TKModuleType_E.Text == "TK-N")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 1359;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.DVP02TKN;
             }
             else if (cxLabel_TKModuleType_E.Text == "TK-R")
             {
-                CurTU_Struct.TU_DetailInfo.MachineType = 1615;
+                CurTU_Struct.TU_DetailInfo.MachineType = GarsaTia_MainFrm.DVP02TKR;
             }
             else
             {

@@ -549,7 +549,7 @@ using GarsaTia;
 				{
 					pclsOnlineMonitor.Write_TUCRValue_Monitor(iIndex, iCol, dInputValue, this, CurTUModuleID_ParaFrm);
 				}
-				else if ((CurTKModuleID_ParaFrm == 1103) || (CurTKModuleID_ParaFrm == 1359) || (CurTKModuleID_ParaFrm == 1615))
+				else if ((CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) || (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) || (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
 				{
 					pclsOnlineMonitor.Write_CRValue_Monitor(iIndex, iCol, dInputValue, this);
 				}
@@ -685,7 +685,7 @@ using GarsaTia;
 				{
 					pclsOnlineMonitor.Write_TUCRValue_Monitor(iIndex, iCol, dInputValue, this, CurTUModuleID_ParaFrm);
 				}
-				else if ((CurTKModuleID_ParaFrm == 1103) || (CurTKModuleID_ParaFrm == 1359) || (CurTKModuleID_ParaFrm == 1615))
+				else if ((CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) || (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) || (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
 				{
 					pclsOnlineMonitor.Write_CRValue_Monitor(iIndex, iCol, dInputValue, this);
 				}

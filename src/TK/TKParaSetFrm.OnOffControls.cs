@@ -298,7 +298,7 @@ namespace GarsaTia.TK
                     }
                 }
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 // This branch is reached only when the TU id is -1 and CurTKModuleID_ParaFrm
                 // equals one of the three listed ids; any other TK id leaves all controls

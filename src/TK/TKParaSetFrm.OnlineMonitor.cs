@@ -707,7 +707,7 @@ namespace GarsaTia.TK
             }
             else
             {
-                if (CurTKModuleID_ParaFrm == 0x44F || CurTKModuleID_ParaFrm == 0x54F || CurTKModuleID_ParaFrm == 0x64F)//TK-L, TK-N, TK-R
+                if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)//TK-L, TK-N, TK-R
                 {
                     TK_Module_Online.DisableMonitor();
 
@@ -723,31 +723,31 @@ namespace GarsaTia.TK
         /// <param name="MachineType"></param>
         public void UpdatecxLabel_TKModuleType_E(short MachineType)
         {
-            if (MachineType == 0x14F)
+            if (MachineType == GarsaTia_MainFrm.AIO_DVP02TUL)
             {
                 cxLabel_TKModuleType_E.Text = "TU-L";
             }
-            else if (MachineType == 0x24F)
+            else if (MachineType == GarsaTia_MainFrm.AIO_DVP02TUN)
             {
                 cxLabel_TKModuleType_E.Text = "TU-N";
             }
             #region 新增TU-R 20161116
-            else if (MachineType == 0x34F)
+            else if (MachineType == GarsaTia_MainFrm.AIO_DVP02TUR)
             {
                 cxLabel_TKModuleType_E.Text = "TU-R";
             }
             #endregion 
 
-            else if (MachineType == 0x44F)
+            else if (MachineType == GarsaTia_MainFrm.DVP02TKL)
             {
                 cxLabel_TKModuleType_E.Text = "TK-L";
             }
-            else if (MachineType == 0x54F)
+            else if (MachineType == GarsaTia_MainFrm.DVP02TKN)
             {
                 cxLabel_TKModuleType_E.Text = "TK-N";
             }
             #region 新增TK-R 20161020
-            else if (MachineType == 0x64F)
+            else if (MachineType == GarsaTia_MainFrm.DVP02TKR)
             {
                 cxLabel_TKModuleType_E.Text = "TK-R";
             }

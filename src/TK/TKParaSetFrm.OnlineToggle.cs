@@ -44,9 +44,9 @@ namespace GarsaTia.TK
                     class_UpDown.TU_Download_Click(TUstrarryDownload, this.CurTUModuleID_ParaFrm);
                     GarsaTia_MainFrm.TK_DownloadParaOnly = false;
                 }
-                else if ( (this.CurTKModuleID_ParaFrm == 1103) ||
-                          (this.CurTKModuleID_ParaFrm == 1359) ||
-                          (this.CurTKModuleID_ParaFrm == 1615))
+                else if ( (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                          (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                          (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
                 {
                     TUstruct TKDownloadstr = new TUstruct();
                     TKDownloadstr = tkMainfrm.get_curTKstr();
@@ -78,9 +78,9 @@ namespace GarsaTia.TK
                     }
                     NewOnlineMonitor.Write_TUPIDAuto_Monitor(ref TUstrarry, this, this.CurTUModuleID_ParaFrm);
                 }
-                else if ((this.CurTKModuleID_ParaFrm == 1103) ||
-                         (this.CurTKModuleID_ParaFrm == 1359) ||
-                         (this.CurTKModuleID_ParaFrm == 1615))
+                else if ((this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                         (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                         (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
                 {
                     TUstruct TKstr = new TUstruct();
                     TKstr = tkMainfrm.get_curTKstr();
@@ -109,9 +109,9 @@ namespace GarsaTia.TK
                     }
                     NewOnlineMonitor.Write_TUManualCtrl_Monitor(ref TUstrarry, this, this.CurTUModuleID_ParaFrm);
                 }
-                else if ((this.CurTKModuleID_ParaFrm == 1103) ||
-                         (this.CurTKModuleID_ParaFrm == 1359) ||
-                         (this.CurTKModuleID_ParaFrm == 1615))
+                else if ((this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                         (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                         (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
                 {
                     TUstruct TKstr = new TUstruct();
                     TKstr = tkMainfrm.get_curTKstr();
@@ -531,9 +531,9 @@ namespace GarsaTia.TK
                 GarsaTia_MainFrm.TK_DownloadParaOnly = false;
                 TK_Module_Online.Enable_TUMonitor(ref TUstrarryDownload,this, this.CurTUModuleID_ParaFrm);
             }
-            else if ((this.CurTKModuleID_ParaFrm == 1103) ||
-                      (this.CurTKModuleID_ParaFrm == 1359) ||
-                      (this.CurTKModuleID_ParaFrm == 1615))
+            else if ((this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                      (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                      (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
             {
                 TUstruct TKstr = new TUstruct();
                 TKstr = tkMainfrm.get_curTKstr();
@@ -556,9 +556,9 @@ namespace GarsaTia.TK
                 
                 TK_Module_Online.Enable_TUMonitor(ref TUstrarryDownload,this, this.CurTUModuleID_ParaFrm);
             }
-            else if ((this.CurTKModuleID_ParaFrm == 1103) ||
-                     (this.CurTKModuleID_ParaFrm == 1359) ||
-                     (this.CurTKModuleID_ParaFrm == 1615))
+            else if ((this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                     (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                     (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
             {
                 TUstruct TKstr = new TUstruct();
                 TKstr = tkMainfrm.get_curTKstr();
@@ -648,9 +648,9 @@ namespace GarsaTia.TK
             {
                 TK_Module_Online.DisableMonitorTU();
             }
-            else if ((this.CurTKModuleID_ParaFrm == 1103) ||
-                     (this.CurTKModuleID_ParaFrm == 1359) ||
-                     (this.CurTKModuleID_ParaFrm == 1615))
+            else if ((this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL) ||
+                     (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN) ||
+                     (this.CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR))
             {
                 TK_Module_Online.DisableMonitor();
             }

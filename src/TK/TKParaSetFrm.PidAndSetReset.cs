@@ -244,7 +244,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH1SetOut1_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -266,7 +266,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH1ReSetOut1_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -288,7 +288,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH1SetOut2_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -311,7 +311,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH1ReSetOut2_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -359,7 +359,7 @@ namespace GarsaTia.TK
             {
                 _TUModule_Online.Write_TUCH1_SETVALUE_Monitor(CmdID, CmdData, this, Stage, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 _TUModule_Online.Write_CH1_SETVALUE_Monitor(CmdID, CmdData, this, Stage);
             }
@@ -407,7 +407,7 @@ namespace GarsaTia.TK
             {
                 _TUModule_Online.Write_TUCH2_SETVALUE_Monitor(CmdID, CmdData, this, Stage, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 _TUModule_Online.Write_CH2_SETVALUE_Monitor(CmdID, CmdData, this, Stage);
             }
@@ -428,7 +428,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH2SetOut1_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -451,7 +451,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH2ReSetOut1_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -473,7 +473,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH2SetOut2_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -496,7 +496,7 @@ namespace GarsaTia.TK
 
                 _TUModule_Online.Write_TUCH2ReSetOut2_Monitor(ref gTKDCTemp, this, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct gTKDCTemp = new TUstruct();
                 gTKDCTemp = tkMainfrm.get_curTKstr();
@@ -546,7 +546,7 @@ namespace GarsaTia.TK
 
                 tkMainfrm.set_curTUstr(tmpTUStruct);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TUstruct tmpTKStruct = tkMainfrm.get_curTKstr();
                 TU_FormToStruct(tmpTKStruct);
@@ -622,10 +622,10 @@ namespace GarsaTia.TK
 
                 _MachineType = gTKDCTemp[CurTUModuleID_ParaFrm].TU_DetailInfo.MachineType;
             }
-            else if (CurTKModuleID_ParaFrm == 1103)
-                _MachineType = 1103;
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL)
+                _MachineType = GarsaTia_MainFrm.DVP02TKL;
 
-            if (_MachineType == 0x14F || _MachineType == 1103)
+            if (_MachineType == GarsaTia_MainFrm.AIO_DVP02TUL || _MachineType == GarsaTia_MainFrm.DVP02TKL)
             {
                 cxComboBox_TKCH1_Output1OptE.Items[2] = GarsaTia_MainFrm.MsgList[(int)GarsaTia_MsgInfo_Const.Msg_FAN] + " " + GarsaTia_MainFrm.MsgList[(int)GarsaTia_MsgInfo_Const.Msg_ON];
                 cxComboBox_TKCH1_Output2OptE.Items[2] = GarsaTia_MainFrm.MsgList[(int)GarsaTia_MsgInfo_Const.Msg_FAN] + " " + GarsaTia_MainFrm.MsgList[(int)GarsaTia_MsgInfo_Const.Msg_ON];

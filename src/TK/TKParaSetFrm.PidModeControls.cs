@@ -44,8 +44,8 @@ namespace GarsaTia.TK
             }
             else
             {
-                if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 ||
-                    CurTKModuleID_ParaFrm == 1615)
+                if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN ||
+                    CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
                 {
                     if (isDVP02TKL)
                     {

@@ -20,7 +20,7 @@ namespace GarsaTia.TK
             {
                 TK_Module_Online.DisableMonitorTU();
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 TK_Module_Online.DisableMonitor();
             }
@@ -354,7 +354,7 @@ namespace GarsaTia.TK
             {
                 onlineMonitor.Write_TUCH1_SETVALUE_Monitor(offset, SetValue, this, ch, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 onlineMonitor.Write_CH1_SETVALUE_Monitor(offset, SetValue, this, ch);
             }
@@ -405,7 +405,7 @@ namespace GarsaTia.TK
             {
                 onlineMonitor.Write_TUCH2_SETVALUE_Monitor(offset, SetValue, this, ch, CurTUModuleID_ParaFrm);
             }
-            else if (CurTKModuleID_ParaFrm == 1103 || CurTKModuleID_ParaFrm == 1359 || CurTKModuleID_ParaFrm == 1615)
+            else if (CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKL || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKN || CurTKModuleID_ParaFrm == GarsaTia_MainFrm.DVP02TKR)
             {
                 onlineMonitor.Write_CH2_SETVALUE_Monitor(offset, SetValue, this, ch);
             }

@@ -600,27 +600,27 @@ namespace GarsaTia.TK
 
             #region  機器資訊-機種代碼/韌體版本/CH狀態
             //機種代碼
-            if (CurTU_Struct.TU_DetailInfo.MachineType == 0x14F)
+            if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUL)
            {
                 cxLabel_TKModuleType_E.Text = "TU-L";
             }
-            else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x24F)
+            else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUN)
            {
                 cxLabel_TKModuleType_E.Text = "TU-N";
             }
-            else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x34F)
+            else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUR)
            {
                 cxLabel_TKModuleType_E.Text = "TU-R";
             }
-            else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x44F)
+            else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.DVP02TKL)
             {
                 cxLabel_TKModuleType_E.Text = "TK-L";
             }
-            else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x54F)
+            else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.DVP02TKN)
            {
                 cxLabel_TKModuleType_E.Text = "TK-N";
             }
-            else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x64F)
+            else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.DVP02TKR)
            {
                 cxLabel_TKModuleType_E.Text = "TK-R";
             }
@@ -651,7 +651,7 @@ namespace GarsaTia.TK
                 bit2 = str.Substring(str.Length - 2, 2);
                 str = str.Substring(0, 2);
             }
-           else if (CurTU_Struct.TU_DetailInfo.MachineType == 0x14F || CurTU_Struct.TU_DetailInfo.MachineType == 0x24F || CurTU_Struct.TU_DetailInfo.MachineType == 0x34F)
+           else if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUL || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUN || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUR)
             {
                 str = "4";
                 bit2 = "10";
@@ -906,7 +906,7 @@ namespace GarsaTia.TK
             cxComboBox_TKCH1_PIDDEE.SelectedIndex = CurTU_Struct.Page1_CH1.PID_DE;
 
             #region TU-LNR
-            if (CurTU_Struct.TU_DetailInfo.MachineType == 0x14F || CurTU_Struct.TU_DetailInfo.MachineType == 0x24F || CurTU_Struct.TU_DetailInfo.MachineType == 0x34F)
+            if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUL || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUN || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUR)
             {
                 if (CurTU_Struct.TU_DetailInfo.FirmwareVer >= 0x410)
                 {
@@ -1253,7 +1253,7 @@ namespace GarsaTia.TK
            cxComboBox_TKCH2_PIDDEE.SelectedIndex = CurTU_Struct.Page1_CH2.PID_DE;
 
             #region TU-LNR
-            if (CurTU_Struct.TU_DetailInfo.MachineType == 0x14F || CurTU_Struct.TU_DetailInfo.MachineType == 0x24F || CurTU_Struct.TU_DetailInfo.MachineType == 0x34F)
+            if (CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUL || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUN || CurTU_Struct.TU_DetailInfo.MachineType == GarsaTia_MainFrm.AIO_DVP02TUR)
             {
                 if (CurTU_Struct.TU_DetailInfo.FirmwareVer >= 0x410)
                 {
