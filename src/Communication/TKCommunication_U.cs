@@ -567,7 +567,7 @@ namespace GarsaTia.Communication
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page5_CH2.ExeTypeType4[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page5_CH2.ExeTypeType4[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             for (int i = 0; i < 8; i++)
@@ -629,17 +629,17 @@ namespace GarsaTia.Communication
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page4_CH2.ExeTypeType2[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page4_CH2.ExeTypeType2[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page4_CH2.TemperatureType3[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page4_CH2.TemperatureType3[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page4_CH2.ExeTypeType3[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page4_CH2.ExeTypeType3[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             DataReader.Close();
@@ -691,17 +691,17 @@ namespace GarsaTia.Communication
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page3_CH2.ExeTypeType0[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page3_CH2.ExeTypeType0[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page3_CH2.TemperatureType1[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page3_CH2.TemperatureType1[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             for (int i = 0; i < 8; i++)
             {
-                getTUstruct[RackPos].Page3_CH2.ExeTypeType1[i] = (Int16)Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
+                getTUstruct[RackPos].Page3_CH2.ExeTypeType1[i] = Convert.ToInt16(dataChangeSwap.ReverseBytes(DataReader.ReadUInt16()));
             }
 
             DataReader.Close();

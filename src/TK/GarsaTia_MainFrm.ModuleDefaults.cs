@@ -408,7 +408,6 @@ namespace GarsaTia.TK
         public void TUEditValueRangeAsHint(TextBox pcxTextEdit, int iPageNo, int iCRNo, string FileName)
         {
             ReadRangeIni.Ranger v_Range = new ReadRangeIni.Ranger();
-            v_Range = new ReadRangeIni.Ranger();
             string tooltip;
             ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
             if (ReadRangeIni.getRagnge(iPageNo, iCRNo, ref v_Range, FileName))

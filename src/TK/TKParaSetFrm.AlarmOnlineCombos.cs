@@ -526,7 +526,6 @@ namespace GarsaTia.TK
         #endregion
 
         #region ---------- 設定數值 蓋印浮動範圍檢查 ----------
-        private System.Windows.Forms.ToolTip rangeHintTip;
         /// <summary>
         /// Shows the allowed range of one parameter as a tooltip. The stored range is in tenths:
         /// each limit is cast to int and then scaled by 0.1, so v_Min -200 and v_Max 8000 show as
@@ -537,17 +536,15 @@ namespace GarsaTia.TK
         {
             ReadRangeIni.Ranger curRagne = new ReadRangeIni.Ranger();
             String str_Hint;
-            // One ToolTip component is kept in a field and reused on every call.
-            if (rangeHintTip == null) rangeHintTip = new System.Windows.Forms.ToolTip();
-            System.Windows.Forms.ToolTip Tip1 = rangeHintTip;
+            // The form's own toolTip1 is reused on every call.
 
             if (ReadRangeIni.getRagnge(iPageNo, iCRNo, ref curRagne, FileName))
             {
                 str_Hint = Convert.ToString((int)curRagne.v_Min * 0.1) + "~" + Convert.ToString((int)curRagne.v_Max * 0.1);
-                Tip1.SetToolTip(pcxTextEdit, str_Hint);
+                toolTip1.SetToolTip(pcxTextEdit, str_Hint);
             }
             else
-                Tip1.SetToolTip(pcxTextEdit, "");
+                toolTip1.SetToolTip(pcxTextEdit, "");
         }
         /// <summary>
         /// Validates a CH1 value when Enter is pressed. For transfer types 1, 2, 3, 4, 5 and 27 the

@@ -263,11 +263,11 @@ namespace GarsaTia.TK
             cxTextEdit_TKCH1_RepeatNumE.Text = ReadRangeIni.TUEditDefaultValue(3 , 13, RangeFileName);
             cxTextEdit_TKCH2_RepeatNumE.Text = ReadRangeIni.TUEditDefaultValue(3, 13, RangeFileName);
 
-            cxComboBox_TKCH1_TransTypeE.SelectedIndex =(Int16)Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1 ,11, RangeFileName));
-            cxComboBox_TKCH2_TransTypeE.SelectedIndex =(Int16)Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1,11, RangeFileName));
+            cxComboBox_TKCH1_TransTypeE.SelectedIndex =Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1 ,11, RangeFileName));
+            cxComboBox_TKCH2_TransTypeE.SelectedIndex =Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1,11, RangeFileName));
            
-            cxComboBox_TKCH1_OutCtrl.SelectedIndex =(Int16)Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1 ,21, RangeFileName));
-            cxComboBox_TKCH2_OutCtrl.SelectedIndex =(Int16)Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1,21, RangeFileName));
+            cxComboBox_TKCH1_OutCtrl.SelectedIndex =Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1 ,21, RangeFileName));
+            cxComboBox_TKCH2_OutCtrl.SelectedIndex =Convert.ToInt16( ReadRangeIni.TUEditDefaultValue(1,21, RangeFileName));
 
             for (int i = 0; i < 8; i++)
             {
