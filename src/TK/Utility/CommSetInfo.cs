@@ -148,8 +148,8 @@ namespace GarsaTia.TK.Utility
         {
             // Takes the install folder from GetCOMMGRPath and returns the folder that holds
             // DriverInfo.dri. The roaming AppData copy wins. Next, for non-administrators only,
-            // the VirtualStore copy is tried. For administrators without an AppData copy, the
-            // install folder is kept as is.
+            // the VirtualStore copy is tried. Without either copy, the install folder is kept as
+            // is.
             string stransPath = Environment.GetFolderPath(
                     Environment.SpecialFolder.ApplicationData);
 
