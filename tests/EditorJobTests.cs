@@ -108,6 +108,8 @@ namespace Tests
                     Select(ed, "cxComboBox_TKCH2_TransTypeE", 6);
                     Type(ed, "cxTextEdit_TKCH2_000", "25.5");
                     Assert.False(Shown(138));
+                    TypeEnter(ed, "cxTextEdit_TKCH2_001", "2.5");    // times are whole numbers
+                    Assert.True(Shown(138));
                     Click(ed, "cxButton_TK_Cancel");
                 });
             }

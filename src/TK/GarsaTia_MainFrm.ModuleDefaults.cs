@@ -231,8 +231,8 @@ namespace GarsaTia.TK
             for (int i = 7; i >= SL_Image_Num; i--)
             {
                 cTUstruct[i] = cTUstruct[i - 1];
-                SL_Image[i] = SL_Image[i - 1];
-                SL_label[i] = SL_label[i - 1];                
+                SL_Image[i].Image = SL_Image[i - 1].Image;
+                SL_label[i].Text = SL_label[i - 1].Text;                
             }
             return true;
         }        

@@ -421,11 +421,11 @@ namespace GarsaTia.TK
             String FWversion = cxLabel_TKFWversion_E.Text;
             FWversion = FWversion.Replace("v", "");
             FWversion = FWversion.Replace(".", "");
-            FirmVersionInt = Convert.ToInt32(FWversion);
             if (FWversion.ToUpper().StartsWith("0X"))
             {
                 FWversion = FWversion.Substring(2);
             }
+            FirmVersionInt = Convert.ToInt32(FWversion);
             short VerNum = (short)Int32.Parse(FWversion, System.Globalization.NumberStyles.HexNumber);
             CurTU_Struct.TU_DetailInfo.FirmwareVer = VerNum;
 

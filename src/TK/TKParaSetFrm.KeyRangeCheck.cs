@@ -315,7 +315,12 @@ using GarsaTia;
 			}
 			else
 			{
-				temp = Convert.ToInt32(pcxTextEdit.Text);
+				int iValue = 0;
+				if (!Int32.TryParse(pcxTextEdit.Text, out iValue))
+				{
+					return false;
+				}
+				temp = iValue;
 			}
 
 			if (pcxTextEdit.Name == "cxTextEdit_TKCH1_FactorE" || pcxTextEdit.Name == "cxTextEdit_TKCH2_FactorE")

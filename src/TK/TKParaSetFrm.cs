@@ -28,7 +28,8 @@ namespace GarsaTia.TK
         private GarsaTia_MainFrm tkMainfrm;
         /// <summary>
         /// Set to false at the start of TKPara_Laod and back to true once the status labels are
-        /// written. It is false only while a load is running; if the load throws, it stays false.
+        /// written. It is false only while a load is running; if the load throws or its read
+        /// fails, it stays false.
         /// </summary>
         private bool IsReadTKTUStu;
         /// <summary>
@@ -794,18 +795,19 @@ namespace GarsaTia.TK
         /// <summary>
         /// 读远程通道参数
         /// </summary>
-        private void Read_TKModulePara(int CurTKID)
+        private bool Read_TKModulePara(int CurTKID)
         {
-            // Reads the module with the given ID, passing FirmVersionInt along. Only RetResult is
-            // checked; the result's RetString is not shown on failure.
+            // Reads the module with the given ID, passing FirmVersionInt along. A failure shows
+            // the result's RetString, as Updata_TKModulePara does.
             TKSetParaResult retResult;
             retResult = ClassTKAppCmd.TKReadSystemSetPara(CurTKID, FirmVersionInt);
             if (retResult.RetResult == false)
             {
                 // A failed read ends the method before any control changes and before
-                // ChangeCloseHandler runs, so this call attaches no step handlers. The caller is
-                // not told, because the method returns nothing.
-                return;
+                // ChangeCloseHandler runs, so this call attaches no step handlers, and returns
+                // false to the caller.
+                MessageBoxShowSelf(retResult.RetString);
+                return false;
             }
                 // 通道1(Ch1) 基本设定--1
                 this.cxComboBox_TKCH1_PIDEQE.Text = ClassVarSet.GlbTkModulePara[0].PIDEQE;
@@ -933,6 +935,7 @@ namespace GarsaTia.TK
             // two must be paired across reloads to keep a single redraw per edit.
             ChangeStartStepStyleGroupBoxBorder();
             ChangeCloseHandler();
+            return true;
         }
         /// <summary>
         /// 读取模块子设定
@@ -948,7 +951,8 @@ namespace GarsaTia.TK
             // The flag is cleared for the whole load. Read_TKModulePara then reads the module and
             // fills both channels' controls before the status labels are set below.
             IsReadTKTUStu = false;           
-            Read_TKModulePara(CurTKID);
+            if (!Read_TKModulePara(CurTKID))
+                return;
             // TKSUB_SET_Read runs only when ClassVarSet.GlbIsDemo is false; in demo mode the load
             // uses only what Read_TKModulePara produced.
             if (ClassVarSet.GlbIsDemo == false)
@@ -988,9 +992,8 @@ namespace GarsaTia.TK
             // The flag returns to true before the prompt, so it is already true while the modal
             // message box is showing.
             IsReadTKTUStu = true;
-            // The prompt text is looked up for ClassVarSet.Language. It appears after every load,
-            // including one where Read_TKModulePara stopped early on a failed read, because that
-            // method reports nothing back.
+            // The prompt text is looked up for ClassVarSet.Language. It appears only after a
+            // successful read; a failed one has already shown its own message.
             MessageBoxShowSelf(ClassInformationPrompt.GetPromptString(ClassVarSet.Language, "【模块参数】加载完毕！"));
         }
         /// <summary>
@@ -1643,7 +1646,7 @@ namespace GarsaTia.TK
                     switch (i)
                     {
                         case 0:
-                            if ((tempControl as ComboBoxEx).Text != "OFF")
+                            if (tempControl.Text != "OFF")
                             {
                                 StartStep = 0;
                             }
@@ -1729,7 +1732,7 @@ namespace GarsaTia.TK
                     switch (i)
                     {
                         case 0:
-                            if ((tempControl as ComboBoxEx).Text != "OFF")
+                            if (tempControl.Text != "OFF")
                             {
                                 StartStep = 0;
                             }
@@ -1861,6 +1864,8 @@ namespace GarsaTia.TK
             // The focus guard lets only user typing through: text written by code while the box is
             // not focused returns at once. An edit here can change the start-step locking rule, so
             // the full start-step refresh runs instead of a plain redraw.
+            if (sender == this.cxTextEdit_TKCH2_000 && this.cxTextEdit_TKCH2_000.Focused)
+                ChangeStartStepStyleCH2(true);
             if (!this.cxTextEdit_TKCH1_000.Focused)
                 return;
 
@@ -1872,7 +1877,9 @@ namespace GarsaTia.TK
         private void SetStep0_T1(object sender, EventArgs e)
         {
             // Field 010 is one of the two time values that set the chart's X-axis maximum, so an
-            // edit redraws channel 1's chart.
+            // edit redraws its channel's chart.
+            if (sender == this.cxTextEdit_TKCH2_010 && this.cxTextEdit_TKCH2_010.Focused)
+                this.SetChartHanle_TKCH2();
             if (!this.cxTextEdit_TKCH1_010.Focused)
                 return;
             this.SetChartHanle_TKCH1();
@@ -1884,6 +1891,8 @@ namespace GarsaTia.TK
         {
             // An edit to the event field redraws the chart only; the start-step list is not
             // rebuilt.
+            if (sender == this.cxTextEdit_TKCH2_020 && this.cxTextEdit_TKCH2_020.Focused)
+                this.SetChartHanle_TKCH2();
             if (!this.cxTextEdit_TKCH1_020.Focused)
                 return;
             this.SetChartHanle_TKCH1();
@@ -1895,6 +1904,8 @@ namespace GarsaTia.TK
         {
             // This field also runs the full start-step refresh, which rebuilds the list and
             // redraws.
+            if (sender == this.cxTextEdit_TKCH2_030 && this.cxTextEdit_TKCH2_030.Focused)
+                ChangeStartStepStyleCH2(true);
             if (!this.cxTextEdit_TKCH1_030.Focused)
                 return;
             ChangeStartStepStyleCH1(true);
@@ -1907,6 +1918,8 @@ namespace GarsaTia.TK
         {
             // Field 040 is the other time value summed for the X-axis maximum, so an edit redraws
             // the chart.
+            if (sender == this.cxTextEdit_TKCH2_040 && this.cxTextEdit_TKCH2_040.Focused)
+                this.SetChartHanle_TKCH2();
             if (!this.cxTextEdit_TKCH1_040.Focused)
                 return;
             this.SetChartHanle_TKCH1();
@@ -1917,6 +1930,8 @@ namespace GarsaTia.TK
         private void SetStep0_E2(object sender, EventArgs e)
         {
             // Event field edits redraw the chart only.
+            if (sender == this.cxTextEdit_TKCH2_050 && this.cxTextEdit_TKCH2_050.Focused)
+                this.SetChartHanle_TKCH2();
             if (!this.cxTextEdit_TKCH1_050.Focused)
                 return;
             this.SetChartHanle_TKCH1();
@@ -1927,6 +1942,8 @@ namespace GarsaTia.TK
         private void SetStep0_GP(object sender, EventArgs e)
         {
             // Loop-target edits redraw the chart only.
+            if (sender == this.cxTextEdit_TKCH2_060 && this.cxTextEdit_TKCH2_060.Focused)
+                this.SetChartHanle_TKCH2();
             if (!this.cxTextEdit_TKCH1_060.Focused)
                 return;
             this.SetChartHanle_TKCH1();
@@ -1978,12 +1995,17 @@ namespace GarsaTia.TK
         }
 
         /// <summary>
-        /// Redraws channel 1's chart for the repeat count and the first field of steps 1 to 7. It
-        /// has no focus guard, so text set by code after ChangeCloseHandler has run also triggers a
-        /// redraw.
+        /// Redraws the chart of the sender's channel for the repeat count and the first field of
+        /// steps 1 to 7. It has no focus guard, so text set by code after ChangeCloseHandler has
+        /// run also triggers a redraw.
         /// </summary>
         private void SetWindTip_No(object sender, EventArgs e)
         {
+            if (((Control)sender).Name.StartsWith("cxTextEdit_TKCH2_"))
+            {
+                this.SetChartHanle_TKCH2();
+                return;
+            }
             this.SetChartHanle_TKCH1();
         }
 
@@ -1993,7 +2015,9 @@ namespace GarsaTia.TK
         private void SetStyle0(object sender, EventArgs e)
         {
             // Only a selection made while the combo has focus passes. The start-step refresh
-            // already redraws, and the call after it draws once more.
+            // already redraws, and for channel 1 the call after it draws once more.
+            if (sender == this.cxComboBox_TKCH2_MaxStep0 && this.cxComboBox_TKCH2_MaxStep0.Focused)
+                ChangeStartStepStyleCH2(true);
             if (this.cxComboBox_TKCH1_MaxStep0.Focused == false)
                 return;
             ChangeStartStepStyleCH1(true);
@@ -2006,9 +2030,13 @@ namespace GarsaTia.TK
         {
             // Sets the X axis from step 0's time fields, has the shared channel 1 chart handler
             // draw, and returns that handler's result, which the callers in this form discard. A
-            // time field or field 200 that does not parse as a number makes a Convert call throw
-            // FormatException before the axis changes.
+            // time field or field 200 that does not parse as a number, such as a box the user has
+            // just cleared, returns null and leaves the chart as it is.
             Dictionary<string, object> retDic = null;
+            int iTime;
+            double dValue;
+            if (!int.TryParse(cxTextEdit_TKCH1_010.Text, out iTime) || !int.TryParse(cxTextEdit_TKCH1_040.Text, out iTime) || !double.TryParse(cxTextEdit_TKCH1_200.Text, out dValue))
+                return retDic;
             // Sum of step 0's two time fields, 010 and 040, parsed as integers and stored as
             // double.
             double sumPSDT1 = Convert.ToInt32(cxTextEdit_TKCH1_040.Text)+Convert.ToInt32(cxTextEdit_TKCH1_010.Text);
@@ -2056,8 +2084,12 @@ namespace GarsaTia.TK
         {
             // Channel 2 counterpart of SetChartHanle_TKCH1: reads channel 2's fields 010, 040 and
             // 200 and draws through GlbTkChartHandler_TKCH2 with the same axis rules, fallback and
-            // exceptions.
+            // return on text that is not a number.
             Dictionary<string, object> retDic = null;
+            int iTime;
+            double dValue;
+            if (!int.TryParse(cxTextEdit_TKCH2_010.Text, out iTime) || !int.TryParse(cxTextEdit_TKCH2_040.Text, out iTime) || !double.TryParse(cxTextEdit_TKCH2_200.Text, out dValue))
+                return retDic;
             double sumPSDT1 = Convert.ToInt32(cxTextEdit_TKCH2_040.Text) + Convert.ToInt32(cxTextEdit_TKCH2_010.Text);
             double sumPSDT2 = Convert.ToInt32(cxTextEdit_TKCH2_040.Text) + Convert.ToInt32(cxTextEdit_TKCH2_010.Text) + this.Chart_TKCH2.Series[1].Points.Count - 1;
             Chart_TKCH2.ChartAreas[0].AxisX.LabelStyle.Format = "00:00:00";
@@ -2088,12 +2120,10 @@ namespace GarsaTia.TK
         {
 
             // Refills the initial-MV box from the stored record, then applies the analog/digital
-            // layout from GlbTkModulePara[0].AnalogMode, not from the combo's current text. The
-            // stored mode must therefore be updated first for a new selection to show. The enable
-            // pattern matches ChangePara_Style's analog-mode switch, and an unlisted mode changes
-            // nothing.
+            // layout of the mode just selected in the combo. The enable pattern matches
+            // ChangePara_Style's analog-mode switch, and an unlisted mode changes nothing.
             this.cxTextEdit_TKCH1_IMVE.Text = ClassVarSet.GlbTkModulePara[0].IMVE;
-            switch (ClassVarSet.GlbTkModulePara[0].AnalogMode) ///CH1--AnalogMode-
+            switch (this.cxComboBox_TKCH1_AnalogMode.Text) ///CH1--AnalogMode-
             {
                 case "ANALOG OUTPUT MODE": ///ANALOG OUTPUT MODE
                     this.cxGroupBox_TKCH1_AnalogOutput.Enabled = true;
